@@ -1,4 +1,3 @@
-using GPLFunctionality;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -7,7 +6,6 @@ using System.Data.Services.Common;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.Data.Entity;
-using CommonFunctionality;
 using System.ComponentModel.DataAnnotations.Schema;
 
 namespace GaldaRex.Model

@@ -277,8 +277,9 @@ namespace GaldaRex.Model
                 // property get their CONCEPTORDER set.
                 if (_cONCEPTORDERLINE == null)
                 {
-                    _cONCEPTORDERLINE = new FixupCollection<CONCEPTORDERLINE>();
-                    _cONCEPTORDERLINE.CollectionChanged += FixupCONCEPTORDERLINE;
+                    var newCollection = new FixupCollection<CONCEPTORDERLINE>();
+                    newCollection.CollectionChanged += FixupCONCEPTORDERLINE;
+                    _cONCEPTORDERLINE = newCollection;
                 }
                 return _cONCEPTORDERLINE;
             }

@@ -5,6 +5,7 @@ using System.ComponentModel.DataAnnotations.Schema;
 using System.Linq;
 using GaldaRex.Gpl;
 using GaldaRex.Model.Resources;
+using GaldaRex.Model.Extensions;
 
 namespace GaldaRex.Model
 {

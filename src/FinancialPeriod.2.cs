@@ -4,7 +4,7 @@ using GaldaRex.Model.Resources;
 using System.ComponentModel.DataAnnotations;
 using System.Globalization;
 
-namespace GaldaRex.Model
+namespace GaldaRex.Model.Extensions
 {
     /// <summary>
     /// One month of the financial year, identified by Year and Number (the month, 1 to 12).

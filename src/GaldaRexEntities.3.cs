@@ -2,7 +2,7 @@ using System.Data.Entity;
 using System;
 using System.Data.Common;
 using System.Data.Entity.Infrastructure;
-using System.Data.Objects;
+using System.Data.Entity.Core.Objects;
 
 namespace GaldaRex.Model
 {

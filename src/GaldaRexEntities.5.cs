@@ -2,7 +2,7 @@ using System;
 using System.Data.Objects.DataClasses;
 using System.Data.Entity; 
 using System.Data.EntityClient;
-using System.Data.Objects;
+using System.Data.Entity.Core.Objects;
 using GaldaRex.Model;
 using System.Web;
 using System.Data.Entity.Infrastructure;

@@ -4,7 +4,7 @@ using System.Data;
 using System.Data.Entity;
 using System.Data.Entity.Infrastructure;
 using System.Data.Entity.ModelConfiguration.Conventions;
-using System.Data.Objects;
+using System.Data.Entity.Core.Objects;
 using System.Data.SqlClient;
 using System.Diagnostics;
 using System.Linq;
@@ -43,7 +43,7 @@ public partial class GaldaRexEntities : DbContext
 
         // Only Modified entries are stamped. Added entries keep whatever RecordModified they were
         // given.
-        foreach (DbEntityEntry entry in ChangeTracker.Entries().Where(e => e.State == EntityState.Modified))
+        foreach (DbEntityEntry entry in ChangeTracker.Entries().Where(e => e.State == System.Data.Entity.EntityState.Modified))
         {
             // The property is found by name through reflection, so an entity without a public
             // RecordModified is skipped without error.

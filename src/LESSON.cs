@@ -1,4 +1,3 @@
-using Gpl.Linq.Objects;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;

@@ -3,7 +3,7 @@ namespace GaldaRex.Model
     using System;
     using System.Data.Entity;
     using System.Data.Entity.Infrastructure;
-    using System.Data.Objects;
+    using System.Data.Entity.Core.Objects;
     using System.Data.Objects.DataClasses;
     
     public partial class GaldaRexEntities : DbContext

@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using System.Data.SqlClient;
 using System.Runtime.Serialization;
-using GaldaRex.Utility;
 using System.Collections.Generic;
 using System.Data.Services.Common;
 using System.ComponentModel.DataAnnotations;

@@ -4,7 +4,6 @@ using System.ComponentModel.DataAnnotations;
 using System.Linq;
 using System.Runtime.Serialization;
 using System.Data.Services.Common;
-using GaldaRex.Data.Entities;
 
 namespace GaldaRex.Model {
     using BaseModelClass = PERSONINSIDE;

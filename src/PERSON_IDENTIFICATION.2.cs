@@ -5,12 +5,10 @@ using GaldaRex.Model;
 using GaldaRex.Gpl;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.ComponentModel.DataAnnotations;
-using GaldaRex.Gpl.Cblib;
 using System.Data.Objects.DataClasses;
 using GaldaRex.Model.Resources;
 using System.Data.Entity;
 using System.Data.Entity.Infrastructure;
-using GaldaRex.Model.Lib.Validation;
 
 namespace GaldaRex.Model
 {

@@ -16,27 +16,15 @@ using Newtonsoft.Json.Linq;
 using Newtonsoft.Json.Converters;
 using Common.Web.ZipCodeApi;
 using Common.Web.ZipCodeApi.Model;
-using GaldaRex.Gpl.Configuration;
-using GaldaRex.Gpl.Comlan;
-using GaldaRex.Gpl.DbLayer;
 using System.Data.Objects.DataClasses;
-using GaldaRex.Gpl.Parser;
-using GaldaRex.Gpl.Cblib;
 using System.Transactions;
 using System.Security.Cryptography;
 using System.Security.Authentication;
 using System.Net.Sockets;
 using Microsoft.AspNet.SignalR.Client;
-using GaldaRex.Model.Hubs;
-using WinEventRegister;
-using GaldaRex.Gpl.Err;
 using System.Runtime.Serialization.Formatters.Binary;
-using GaldaRex.Gpl.Gbc;
 using Newtonsoft.Json.Serialization;
-using GaldaRex.Model.Lib.Validation;
-using GaldaRex.Model.Lib;
 using System.Xml.Serialization;
-using GaldaRex.Gpl.Dsl;
 
 namespace GaldaRex.Model
 {

@@ -728,10 +728,10 @@ namespace GaldaRex.Model {
             // shift.
             switch(ShiftUsageType)
             {
-                case ShiftUsageTypeEnum.none:
-                case ShiftUsageTypeEnum.daily:
-                case ShiftUsageTypeEnum.byHour:
-                case ShiftUsageTypeEnum.byShiftplan:
+                case ShiftUsageTypeEnum.Undefined:
+                case ShiftUsageTypeEnum.MaxOneOpenShift:
+                case ShiftUsageTypeEnum.MultipleShift:
+                case ShiftUsageTypeEnum.ContinueWithOpenShift:
                     // With no current shift, a new one is always required.
                     if(shift_t == null) return true;
 

@@ -4,7 +4,6 @@ namespace GaldaRex.Model {
     using System.ComponentModel.DataAnnotations;
     using System.Data.Services.Common;
     using System.Runtime.Serialization;
-    using Common.ComponentModel;
 
     /// <summary>
     /// Link between a registration access and a waiting list. Setting either navigation property

@@ -3,7 +3,6 @@ namespace GaldaRex.Model {
     using System.ComponentModel.DataAnnotations;
     using System.Data.Services.Common;
     using System.Runtime.Serialization;
-    using Common.ComponentModel;
 
     /// <summary>
     /// One-to-one debit record for a registration. Register_id is both the key and the link to

@@ -3,7 +3,6 @@ namespace GaldaRex.Model {
     using System.ComponentModel.DataAnnotations;
     using System.Data.Services.Common;
     using System.Runtime.Serialization;
-    using Common.ComponentModel;
 
     /// <summary>
     /// One-to-one deposit record for a registration. It is keyed by Register_id, which also links

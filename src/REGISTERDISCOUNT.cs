@@ -3,7 +3,6 @@ namespace GaldaRex.Model {
     using System.ComponentModel.DataAnnotations;
     using System.Data.Services.Common;
     using System.Runtime.Serialization;
-    using Common.ComponentModel;
 
     /// <summary>
     /// One-to-one discount record for a registration. It shares Register_id as its key.

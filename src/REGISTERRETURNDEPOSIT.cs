@@ -1,4 +1,3 @@
-using GaldaRex.Common.Base;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.Data.Services.Common;

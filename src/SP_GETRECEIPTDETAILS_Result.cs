@@ -1,5 +1,4 @@
 using GaldaRex.Gpl;
-using REGISTER = GaldaRex.Model.Enums.REGISTER;
 using System;
 using System.Linq;
 using System.Runtime.Serialization;

@@ -8,7 +8,6 @@ using System.Linq;
 using System.Runtime.Serialization;
 using System.Data.Entity.Infrastructure;
 using System.ComponentModel;
-using Common.Validation;
 using System.ComponentModel.DataAnnotations.Schema;
 using GaldaRex.Model.Resources;
 

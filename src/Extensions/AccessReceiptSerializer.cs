@@ -64,7 +64,7 @@ namespace GaldaRex.Model.Extensions
                     {
                         result.AddRange(ReceiptHelper.GetHeaderLines(
                             width,
-                            accommodation: new ReceiptHelper.Accommodation
+                            acco: new ReceiptHelper.Accommodation
                             {
                                 ADDRESS = POS.ACCO.ADDRESS != null ? new ReceiptHelper.Address()
                                 {
@@ -79,7 +79,7 @@ namespace GaldaRex.Model.Extensions
                                 Description = POS.ACCO.Description,
                                 PhoneNumber = POS.ACCO.PhoneNumber
                             },
-                            accessDateTime: AccessDateTime));
+                            applicationUser: null, date: AccessDateTime));
                     }
                     result.AddRange(ReceiptHelper.FitToWidth(width, GaldaRexResource.Resource("PosAccessPoint"), POS.Description));
                     result.Add(ReceiptHelper.GetSeparator(width));

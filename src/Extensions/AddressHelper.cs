@@ -66,7 +66,7 @@ namespace GaldaRex.Model.Extensions
 
         // Postcode buitenland(Aa-Zz en 0 - 9): formulier moet alle postcodes accepteren zonder spatie ertussen uitgezonderd Nederland!
         // Postcode Nederland(Aa-Zz: NB wij gaan uit dat de ingevoerde letters altijd goed zijn, dit is geen SNS ingevoerd postcode): formulier moet alleen postcodes in dit formaat accepteren 0000AA of 0000 AA. Bij ophalen postcode (invoeren naar plaatsnaam) 0000xx moet dit als 0000 xx worden opgeslagen/medegedeeld / verstuurd (QEX formaat)
-        public static string GetFullAddressLine2(string ZipCode, string City, int? Country_id)
+        public static string GetFullAddressLine2(string ZipCode, string City, int? Country_id = null)
         {
             string zipCode = ZipCode;
 

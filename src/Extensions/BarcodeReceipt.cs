@@ -11,7 +11,6 @@ namespace GaldaRex.Model.Extensions
 	using System.Globalization;
 	using System.Threading;
 	using Gpl.Barcode;
-	using Gpl.Models.Tree;
 
 	[XmlInclude(typeof(ReceiptLine))]
 	[XmlInclude(typeof(TextLine))]

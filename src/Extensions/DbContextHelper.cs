@@ -1,11 +1,11 @@
 using System;
 using System.Collections.Generic;
 using System.Data.Entity;
-using System.Data.Objects.DataClasses;
+using System.Data.Entity.Core.Objects.DataClasses;
 using System.Linq;
 using System.Reflection;
 using GaldaRex.Gpl;
-using System.Data.Metadata.Edm;
+using System.Data.Entity.Core.Metadata.Edm;
 
 namespace GaldaRex.Model.Extensions
 {

@@ -1,19 +1,12 @@
 using System.Security.Principal;
 using System.Data.Objects;
-using Global.ViewModels.Models;
 
 namespace GaldaRex.Model.Extensions
 {
 	using GaldaRex.Gpl;
-	using System.Linq.Dynamic;
 	using System.Web.Mvc;
 	using System.Web.Mvc.Html;
 	using GaldaRex.Model.Resources;
-	using WMT = GaldaRex.Gpl.Models.Tree;
-    using GaldaRex.Gpl.Optional;
-	using GaldaRex.Model.Extensions.FinancialPeriodExtensions;
-	using GaldaRex.Model.Tables;
-	using GaldaRex.Model.Extensions.ModelExtensions;
 	
 	public class BankDepositPosModel
 	{

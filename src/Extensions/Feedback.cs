@@ -1,5 +1,4 @@
 using GaldaRex.Model.Extensions;
-using GaldaRex.Gpl.FrameworkExtensions;
 
 namespace GaldaRex.Model.Extensions
 {

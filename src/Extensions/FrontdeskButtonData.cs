@@ -1,4 +1,3 @@
-using GaldaRex.Model.Models;
 
 namespace GaldaRex.Model.Extensions
 {

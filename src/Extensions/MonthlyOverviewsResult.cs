@@ -4,10 +4,9 @@ namespace GaldaRex.Model.Extensions
 	using GaldaRex.Gpl;
 	using System.Linq;
 	using System.Collections.Generic;
-	using System.Data.Objects;
+	using System.Data.Entity.Core.Objects;
 	using GaldaRex.Model.Resources;
 	using System.Web.Mvc.Html;
-	using GaldaRex.Gpl.DataExtensions;
 
 	/// <summary>
 	/// Builds the monthly send file for one financial period and stores it on every location's

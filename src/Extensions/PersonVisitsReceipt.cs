@@ -7,11 +7,9 @@ namespace GaldaRex.Model.Extensions
 	using System.Linq;
 	using Gpl;
 	using Resources;
-	using XmlSerializer;
 	using System.Data.Objects.SqlClient;
 	using System.Globalization;
 	using System.Threading;
-	using Gpl.Models.Tree;
 
 	[DataContract]
 	public class PersonVisitsReceipt : ReceiptBase<ReceiptSerializer_PersonVisits, string>

@@ -13,7 +13,7 @@ namespace GaldaRex.Model.Extensions
         /// Returns one padded line if title and name fit in width; otherwise the title goes on one
         /// line and the name, right-aligned, on the next. A width of 0 returns no lines.
         /// </summary>
-        public static string[] FitToWidth(int width, string title, string name, int? leftColumnWidth, string leftSpacing = null)
+        public static string[] FitToWidth(int width, string title, string name, int? leftColumnWidth = null, string leftSpacing = null)
         {
             if (width == 0)
             {

@@ -4,7 +4,6 @@ using System.Linq;
 using System.Threading;
 using GaldaRex.Gpl;
 using GaldaRex.Model.Resources;
-using GaldaRex_CcvPosAttended.Enumerations;
 
 namespace GaldaRex.Model.Extensions
 {

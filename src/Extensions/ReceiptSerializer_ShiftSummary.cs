@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading;
 using GaldaRex.Gpl;
-using GaldaRex.Gpl.Pos.Resources;
 using GaldaRex.Model.Resources;
 
 namespace GaldaRex.Model.Extensions
@@ -42,7 +41,7 @@ namespace GaldaRex.Model.Extensions
                 ACCO acco = _summary.Shift.POS.ACCO;
 
                 receipt.AddRange(ReceiptHelper.GetHeaderLines(
-                        receiptWidth: _receiptWidth,
+                        width: _receiptWidth,
                         acco: new ReceiptHelper.Accommodation()
                         {
                             Description = acco.Description,
@@ -59,15 +58,15 @@ namespace GaldaRex.Model.Extensions
                                 } : new ReceiptHelper.Address(),
                             PhoneNumber = acco.PhoneNumber,
                         },
-                        user: new ReceiptHelper.ApplicationUser()
+                        applicationUser: new ReceiptHelper.ApplicationUser()
                         {
                             FirstName = _person.FirstName,
                             Prefixes = _person.Prefixes,
                             Surname = _person.Surname,
                             ItemDeleted = _person.ItemDeleted,
                         },
-                        saleDate: DateTime.Now,
-                        transaction_id: _summary.Shift.Shift_id));
+                        date: DateTime.Now,
+                        shift_id: _summary.Shift.Shift_id));
 
                 receipt.Add(ReceiptHelper.GetSeparator(_receiptWidth, '_'));
 

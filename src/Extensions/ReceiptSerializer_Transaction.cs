@@ -7,7 +7,6 @@ using GaldaRex.Model.Extensions;
 using System.Globalization;
 using GaldaRex.Model.Resources;
 using System.Threading;
-using GaldaRex.Gpl.ExtensionMethods.DataTypeMethods;
 
 namespace GaldaRex.Model.Extensions
 {

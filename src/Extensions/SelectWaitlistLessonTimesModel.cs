@@ -1,7 +1,5 @@
 using System.Linq;
 using GaldaRex.Gpl;
-using GaldaRex.Gpl.Models.Criteria;
-using GaldaRex.Model.Extensions.Models;
 using GaldaRex.Model.Resources;
 
 namespace GaldaRex.Model.Extensions

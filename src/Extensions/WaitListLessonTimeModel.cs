@@ -1,5 +1,4 @@
 using System;
-using GaldaRex.Model.Helpers;
 
 namespace GaldaRex.Model.Extensions
 {

@@ -18,7 +18,7 @@ namespace GaldaRex.Model.ScoreModuleEntities
         /// Content and MimeType are kept only when id is given; a null id gives FileId 0 and drops
         /// both.
         /// </summary>
-        public FileReward(int? id, byte[] content, string mimeType, string fileName)
+        public FileReward(int? id, byte[] content, string mimeType, string fileName = null)
         {
             if (id != null)
             {
