@@ -1,3 +1,4 @@
+using GaldaRex.Model.Resources;
 namespace GaldaRex.Model
 {
     #region Using Directives
@@ -7,7 +8,6 @@ namespace GaldaRex.Model
     using System.Xml.Serialization;
     using GaldaRex.Model.Extensions;
     using GaldaRex.Model.PosMessages;
-    using GaldaRex.Model.Resources;
 
     #endregion Using Directives 
 

@@ -1,3 +1,4 @@
+using GaldaRex.Model.Resources;
 namespace GaldaRex.Model
 {
     #region Using Directives
@@ -6,7 +7,6 @@ namespace GaldaRex.Model
     using System.Globalization;
     using System.ServiceModel;
     using System.Xml.Serialization;
-    using GaldaRex.Model.Resources;
     using GaldaRex.Model.ScoreModuleEntities;
     using GaldaRex.Model.Extensions;
 

@@ -125,10 +125,10 @@ namespace GaldaRex.Model.Extensions
 				if (width == 0)
 					return new TextLine[0];
 
-				return GaldaRex.Gpl.StringHelper.WordWrap(AdvertisingTextOnReceipt, width)
+				return StringHelper.WordWrap(AdvertisingTextOnReceipt, width)
 					.Select(l => new TextLine
 					{
-						Content = GaldaRex.Gpl.StringHelper.Center(l, width)
+						Content = StringHelper.Center(l, width)
 					})
 					.ToArray();
 			}
