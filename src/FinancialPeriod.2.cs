@@ -16,10 +16,10 @@ namespace GaldaRex.Model.Extensions
         public int Id { get; set; }
 
         [DataMember]
-        [MinLength(4), MaxLength(4), Range(1900, 9000)]
+        [Range(1900, 9000)]
         public int Year { get; set; }
         [DataMember]
-        [MinLength(1), MaxLength(2), Range(1, 12)]
+        [Range(1, 12)]
         public int Number { get; set; }
         [DataMember]
         public decimal? StartingBalance { get; set; }

@@ -1092,6 +1092,13 @@ namespace GaldaRex.Model
             // Assigning the navigation runs FixupMESSAGETEMPLATE_FILE. This adds the message to
             // the template's collection and copies its key into MessageTemplate_File_id.
             MESSAGETEMPLATE_FILE = messageTemplate;
+            Process_id = processMessageType.Process_id;
+            MessageType_id = processMessageType.MessageType_id;
+            // Recipient and subject travel on the message's e-mail.
+            if (recipient != null || subject != null)
+            {
+                EMAIL = new EMAIL { Recipient = recipient, Subject = subject };
+            }
             
             var m = new GaldaRex.Model.Messages.MessageSerializer();
             // The merge data is kept as a serialized string. Passing null output through the

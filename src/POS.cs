@@ -1266,7 +1266,7 @@ namespace GaldaRex.Model
         {
             get
             {
-                return null;
+                return string.IsNullOrEmpty(HardwareConfiguration) ? null : Gpl.SerializationHelper.Deserialize<PosFunctionConfigContainer>(HardwareConfiguration);
             }
             set
             {

@@ -49,8 +49,8 @@ namespace GaldaRex.Model
 
         public decimal Tariff_t(int tariffGroup)
         {
-            REGISTERPACKAGECHOICEITEM.Select(i => i.REGISTER.TARIFF.Where(t => t.TARIFF_TARIFFGROUP.Select(g => g.TariffGroup_id).Contains(tariffGroup)).FirstOrDefault().GrossValue).Max();
-            return 0.0M;
+            return REGISTERPACKAGECHOICEITEM.Select(i => i.REGISTER.TARIFF.Where(t => t.TARIFF_TARIFFGROUP.Select(g => g.TariffGroup_id).Contains(tariffGroup)).FirstOrDefault())
+                .Where(t => t != null).Select(t => t.GrossValue).DefaultIfEmpty(0.0M).Max();
         }
 
         /// <summary>

@@ -17,7 +17,6 @@ namespace GaldaRex.Model
         /// </summary>
         [NotMapped]
         [Range(0, 999)]
-        [MaxLength(3)]
         [Required]
         public int Quantity { get; set; }
 

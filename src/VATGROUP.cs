@@ -68,7 +68,7 @@ namespace GaldaRex.Model
                 return VATTARIFF
                     .Where(t => !t.ItemDeleted && t.StartDate <= DateTime.Now)
                     .OrderByDescending(t => t.StartDate)
-                    .Select(t => t.Percentage)
+                    .Select(t => (decimal?)t.Percentage)
                     .FirstOrDefault();
             }
         }

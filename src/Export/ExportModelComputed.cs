@@ -51,7 +51,7 @@ namespace GaldaRex.Model.Export
             var map = new PropertyMap
             {
                 Key = prop.GetResourceKeys( ).Single( ),
-                FieldName = property.Name,
+                FieldName = prop.Name,
                 Property = property,
                 Field = field,
                 UseSignSymbol = useSignSymbol

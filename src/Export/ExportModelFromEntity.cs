@@ -44,7 +44,7 @@ namespace GaldaRex.Model.Export
             var map = new PropertyMap
             {
                 Key = prop.GetResourceKeys( ).Single( ),
-                FieldName = property.Name,
+                FieldName = prop.Name,
                 EntityProperty = source,
                 ExportModelProperty = property,
                 Field = field,

@@ -35,7 +35,7 @@ namespace GaldaRex.Model.Extensions
         {
             get
             {
-                if (PERSON != null && PERSON.CultureInfo != null)
+                if (PERSON != null && !string.IsNullOrEmpty(PERSON.CultureInfo))
                 {
                     return PERSON.CultureInfo_t;
                 }
@@ -139,8 +139,8 @@ namespace GaldaRex.Model.Extensions
                 if (ACCESS.AccessEndDate > DateTime.MinValue)
                 {
                     // The stored end date is exclusive; printing the day before shows the last
-                    // valid day.
-                    result.AddRange(ReceiptHelper.FitToWidth(width, GaldaRexResource.Resource("ReceiptAccessEndDate"), ACCESS.AccessEndDate.AddDays(-1).GetDateString(), resultFiveParams));
+                    // valid day. An unlimited right (DEFAULT_DATE) is printed unchanged.
+                    result.AddRange(ReceiptHelper.FitToWidth(width, GaldaRexResource.Resource("ReceiptAccessEndDate"), (ACCESS.AccessEndDate == GaldaRexEntities.DEFAULT_DATE ? ACCESS.AccessEndDate : ACCESS.AccessEndDate.AddDays(-1)).GetDateString(), resultFiveParams));
                 }
             }
             return result.ToArray();

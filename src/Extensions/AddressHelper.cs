@@ -75,11 +75,11 @@ namespace GaldaRex.Model.Extensions
                 zipCode = zipCode.Trim();
             }
 
-            // The length test and the split use the untrimmed ZipCode, so "1234AB " with a
-            // trailing space is not reformatted. Example: "1234AB" becomes "1234 AB".
-            if (!string.IsNullOrEmpty(ZipCode) && (Country_id.HasValue && GetCountryCodeEnum(Country_id.Value) == CountryCodeEnum.NL) && ZipCode.Length == 6)
+            // The length test and the split use the trimmed zip code. Example: "1234AB " becomes
+            // "1234 AB".
+            if (!string.IsNullOrEmpty(zipCode) && (Country_id.HasValue && GetCountryCodeEnum(Country_id.Value) == CountryCodeEnum.NL) && zipCode.Length == 6)
             {
-                zipCode = ZipCode.Substring(0, 4) + ' ' + ZipCode.Substring(4, 2);
+                zipCode = zipCode.Substring(0, 4) + ' ' + zipCode.Substring(4, 2);
             }
 
 

@@ -80,7 +80,7 @@ namespace GaldaRex.Model.Extensions
 							},
 							Description = POS.ACCO.Description,
 							PhoneNumber = POS.ACCO.PhoneNumber
-						}, null, DateTime.Now));
+						}, null, AccessDateTime));
 					}
 					lines.AddRange(ReceiptHelper.FitToWidth(width, GaldaRexResource.Resource("PosAccessPoint"), POS.Description));
 
@@ -156,7 +156,7 @@ namespace GaldaRex.Model.Extensions
 		/// Uses the person's culture only when both the person and its culture are set, otherwise
 		/// the thread culture.
 		/// </summary>
-		public CultureInfo Culture { get { return PERSON != null && PERSON.CultureInfo != null ? PERSON.CultureInfo_t : Thread.CurrentThread.CurrentCulture; } }
+		public CultureInfo Culture { get { return PERSON != null && !string.IsNullOrEmpty(PERSON.CultureInfo) ? PERSON.CultureInfo_t : Thread.CurrentThread.CurrentCulture; } }
 
 		/// <summary>
 		/// Lays out the student name, the register list and a code39 barcode of InternalNumber,

@@ -21,91 +21,91 @@ namespace GaldaRex.Model.Extensions
         /// <summary>
         /// Number of cents
         /// </summary>
-        [Range(0, 999), MaxLength(3)]
+        [Range(0, 999)]
         public int OneEuroCent { get; set; }
 
         /// <summary>
         /// Number of 2 cents
         /// </summary>
-        [Range(0, 999), MaxLength(3)]
+        [Range(0, 999)]
         public int TwoEuroCents { get; set; }
 
         /// <summary>
         /// Number of 5 cents
         /// </summary>
-        [Range(0, 999), MaxLength(3)]
+        [Range(0, 999)]
         public int FiveEuroCents { get; set; }
 
         /// <summary>
         /// Number of 10 cents
         /// </summary>
-        [Range(0, 999), MaxLength(3)]
+        [Range(0, 999)]
         public int TenEuroCents { get; set; }
 
         /// <summary>
         /// Number of 20 cents
         /// </summary>
-        [Range(0, 999), MaxLength(3)]
+        [Range(0, 999)]
         public int TwentyEuroCents { get; set; }
 
         /// <summary>
         /// Number of 50 cents
         /// </summary>
-        [Range(0, 999), MaxLength(3)]
+        [Range(0, 999)]
         public int FiftyEuroCents { get; set; }
 
         /// <summary>
         /// Number of 1 euros
         /// </summary>
-        [Range(0, 999), MaxLength(3)]
+        [Range(0, 999)]
         public int OneEuro { get; set; }
 
         /// <summary>
         /// Number of 2 euros
         /// </summary>
-        [Range(0, 999), MaxLength(3)]
+        [Range(0, 999)]
         public int TwoEuros { get; set; }
 
         /// <summary>
         /// Number of 5 euros
         /// </summary>
-        [Range(0, 999), MaxLength(3)]
+        [Range(0, 999)]
         public int FiveEuros { get; set; }
 
         /// <summary>
         /// Number of 10 euros
         /// </summary>
-        [Range(0, 999), MaxLength(3)]
+        [Range(0, 999)]
         public int TenEuros { get; set; }
 
         /// <summary>
         /// Number of 20 euros
         /// </summary>
-        [Range(0, 999), MaxLength(3)]
+        [Range(0, 999)]
         public int TwentyEuros { get; set; }
 
         /// <summary>
         /// Number of 50 euros
         /// </summary>
-        [Range(0, 999), MaxLength(3)]
+        [Range(0, 999)]
         public int FiftyEuros { get; set; }
 
         /// <summary>
         /// Number of 100 euros
         /// </summary>
-        [Range(0, 999), MaxLength(3)]
+        [Range(0, 999)]
         public int OneHundredEuros { get; set; }
 
         /// <summary>
         /// Number of 200 euros
         /// </summary>
-        [Range(0, 999), MaxLength(3)]
+        [Range(0, 999)]
         public int TwoHundredEuros { get; set; }
 
         /// <summary>
         /// Number of 500 euros
         /// </summary>
-        [Range(0, 999), MaxLength(3)]
+        [Range(0, 999)]
         public int FiveHundredEuros { get; set; }
 
         /// <summary>

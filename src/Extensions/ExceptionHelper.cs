@@ -30,10 +30,10 @@ namespace GaldaRex.Model.Extensions
 						List<object> arguments = new List<object>();
 						if (exceptionDetails.FormatArguments != null)
 						{
-							// Arguments marked as resource keys are translated before formatting;
-							// the others are passed as they are.
+							// Arguments marked as resource keys are translated (with their own
+							// parameters) before formatting; the others are passed as they are.
 							arguments.AddRange(exceptionDetails.FormatArguments
-								.Select(argument => argument.IsResourceKey ? GaldaRexResource.Resource(argument.Argument) : argument.Argument));
+								.Select(argument => argument.Argument_t));
 						}
 
 						// The localized text must have no more placeholders than there are

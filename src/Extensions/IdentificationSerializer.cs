@@ -44,7 +44,8 @@ namespace GaldaRex.Model.Extensions
 
             /// <summary>
             /// The end date is exclusive, so the last valid day is one day earlier; e.g. an end
-            /// date of the 10th shows the 9th. No end date gives an empty string.
+            /// date of the 10th shows the 9th. No end date gives an empty string; the sentinel
+            /// dates (DEFAULT_DATE, MinValue) are shown unchanged.
             /// </summary>
             public string LastValidDate_t
             {
@@ -52,7 +53,8 @@ namespace GaldaRex.Model.Extensions
                 {
                     if (AccessEndDate.HasValue)
                     {
-                        return DateTimeHelper.GetDateString(AccessEndDate.Value.AddDays(-1));
+                        DateTime end = AccessEndDate.Value;
+                        return DateTimeHelper.GetDateString(end == GaldaRexEntities.DEFAULT_DATE || end == DateTime.MinValue ? end : end.AddDays(-1));
                     }
                     else
                     {

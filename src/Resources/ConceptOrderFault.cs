@@ -17,13 +17,13 @@ namespace GaldaRex.Model.Resources
 
 		/// <summary>
 		/// Reason_t returns the resource key itself, not formatted text; format arguments are not
-		/// applied here.
+		/// applied here. Without a key (a fault made from an exception) the base reason is used.
 		/// </summary>
 		public override string Reason_t
 		{
 			get
 			{
-				return ResourceKey;
+				return string.IsNullOrEmpty(ResourceKey) ? base.Reason_t : ResourceKey;
 			}
 		}
 	}

@@ -208,6 +208,7 @@ namespace GaldaRex.Model.Export.Helpers
                             ExportFieldDataTypeEnum.String,
                             template.EXPORTTEMPLATE_VATGROUP.Max(x => x.ExportCode.Length))
                         {
+                            Setting = column,
                             Value = template.EXPORTTEMPLATE_VATGROUP.Single(x => salesDataModel.VatGroupId == x.VatGroup_id).ExportCode
                         };
                     }

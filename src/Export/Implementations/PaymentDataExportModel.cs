@@ -16,7 +16,7 @@ namespace GaldaRex.Model.Export.Implementations
         /// <summary>
         /// Ignore mode lets a failing field come out empty instead of aborting the export.
         /// </summary>
-        public PaymentDataExportModel() : base(ExportSourceEnum.SalesData, ExportRowTypeEnum.PaymentRow, ErrorHandling.Ignore)
+        public PaymentDataExportModel() : base(ExportSourceEnum.PaymentData, ExportRowTypeEnum.PaymentRow, ErrorHandling.Ignore)
         {
             // The first lambda reads the entity, the second picks the model property, and the enum
             // is the field the template can select.
