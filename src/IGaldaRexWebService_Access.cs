@@ -43,6 +43,7 @@ namespace GaldaRex.Model
     [ServiceKnownType(typeof(SavePosMessageResult))]
     [ServiceKnownType(typeof (PosMessage))]
     [ServiceKnownType(typeof(PosAccessPointNotification))]
+    [ServiceKnownType(typeof(AccoCountParameters))]
     [ServiceContract(Namespace = "http://www.galdarex.example/w10")]
     public interface IGaldaRexWebService_Access
     {

@@ -15,6 +15,8 @@ namespace GaldaRex.Model
     [ServiceKnownType(typeof (GaldaRexFaultException))]
     [ServiceKnownType(typeof (GaldaRexFaultFormatArgument))]
     [ServiceKnownType(typeof (CA_LOCKER))]
+    [ServiceKnownType(typeof (SPML_LOCKERPWREQUEST_Result))]
+    [ServiceKnownType(typeof (SPML_LOCKERSTATUS_Result))]
     [ServiceKnownType(typeof (CA_LOCKERTYPE))]
     [ServiceKnownType(typeof (CA_TECHUNIT))]
     [ServiceKnownType(typeof (USER))]
@@ -100,10 +102,6 @@ namespace GaldaRex.Model
         [FaultContract(typeof(GaldaRexFault))]
         void SPML_CLEARALLLOCKERS(int tuId, int funcTYPE);
 
-        /// <summary>
-        /// SPML_LOCKERPWREQUEST_Result and SPML_LOCKERSTATUS_Result are not in the known-type list
-        /// above.
-        /// </summary>
         [OperationContract]
         [FaultContract(typeof(GaldaRexFault))]
         SPML_LOCKERPWREQUEST_Result SPML_LOCKERPWREQUEST(int lockerNr);
