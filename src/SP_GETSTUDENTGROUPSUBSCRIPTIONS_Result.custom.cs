@@ -34,6 +34,7 @@ namespace GaldaRex.Model
                 HouseNumber = this.HouseNumber,
                 HouseNumberAddition = this.HouseNumberAddition,
                 HouseLetter = this.HouseLetter,
+                HouseNumberDesignation = this.HouseNumberDesignation,
                 Country_id = this.Country_id,
                 ZipCode = this.ZipCode,
                 ItemEnabled = true
