@@ -192,7 +192,7 @@ namespace GaldaRex.Model.Extensions
         /// </summary>
         public class MandateRelatedInformation
         {
-            public int MndtId { get; set; }
+            public string MndtId { get; set; }
             public string DtOfSgntr { get; set; }
             /// <summary>
             /// Defaults to false; set it to true together with AmdmntInfDtls when an amendment is

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Runtime.Serialization;
 using System.Xml.Serialization;
@@ -16,8 +17,8 @@ namespace GaldaRex.Model.Extensions
         public string TransactionAsXml { get; set; }
 
         /// <summary>
-        /// Builds the header and root document from the records; TransactionAsXml is not assigned
-        /// here and stays null.
+        /// Builds the header and root document from the records and serializes the document into
+        /// TransactionAsXml.
         /// </summary>
         public SepaTransactionPayment(DateTime FirstDirectDebit, DateTime RemainingDirectDebit, SP_GETINSTALLMENTS_Result[] records, ACCO acco)
         {
@@ -27,7 +28,7 @@ namespace GaldaRex.Model.Extensions
                 DateCreated = DateTime.Now,
                 InitiatingParty = new SepaTransactionHelper.NameHolder() { Name = acco.Description },
                 TransactionCount = records.Count(),
-                MessageIdentification = "1"
+                MessageIdentification = Convert.ToString(records.Select(r => r.MessageId).FirstOrDefault())
             };
             var items = GetItemsFromRecords(records);
             var sepaRootDocument = new SepaTransactionHelper.SepaRootDocument
@@ -35,37 +36,34 @@ namespace GaldaRex.Model.Extensions
                 DirectDebit = new SepaTransactionHelper.SepaHolder()
                 {
                     Header = transactionHeader,
-                    PaymentInformation = new SepaTransactionHelper.PaymentInformation() { BatchBooking = true }
+                    PaymentInformation = new SepaTransactionHelper.PaymentInformation() { BatchBooking = true, Items = items,
+                        CreditorSchemeIdentification = new SepaTransactionHelper.CreditorSchemeIdentificationPasser() { Identification = new SepaTransactionHelper.IdentificationPasser() { PrivateIdentification = new SepaTransactionHelper.PrivateIdentificationPasser() { Other = new SepaTransactionHelper.xmlOther() { Id = SepaHelper.GetCreditorIdentifier(acco.BusinessNumber, null) } } } } }
                 }
             };
-
-
-
+            TransactionAsXml = SerializationHelper.Serialize(sepaRootDocument);
         }
 
         /// <summary>
-        /// Maps each installment record to one transaction item; record.OrderLines_t must have at
-        /// least one entry, or [0] throws.
+        /// Maps each installment record to one transaction item for the sum of its order lines;
+        /// record.OrderLines_t must not be null.
         /// </summary>
         public SepaTransactionHelper.TransactionItem[] GetItemsFromRecords(SP_GETINSTALLMENTS_Result[] records)
         {
-            // Starts as an empty array and never grows, so every call returns zero items whatever
-            // the input.
-            var result = new SepaTransactionHelper.TransactionItem[] { };
+            var result = new List<SepaTransactionHelper.TransactionItem>();
             foreach (var record in records)
             {
                 var transactionItem = new SepaTransactionHelper.TransactionItem()
                 {
                     Debtor = new SepaTransactionHelper.NameHolder() { Name = record.PersonFullName },
-                    DebtorAccount = new SepaTransactionHelper.AccountPasser() { Iban = new SepaTransactionHelper.IbanHolder() { IBAN = "" } },
-                    DebtorAgent = new SepaTransactionHelper.CreditorIdentificationPasser() { Iban = new SepaTransactionHelper.CreditorIbanHolder() { BIC = "asdiuhduwgw92" } },
-                    DirectDebit = new SepaTransactionHelper.DrctDbtTx() { MandateRelatedInformation = new SepaTransactionHelper.MandateRelatedInformation() { DtOfSgntr = DateTime.Now.ToString("yyyy-MM-dd"), MndtId = 1 } },
-                    InstructedAmount = new SepaTransactionHelper.InstructedAmount() { Value = record.OrderLines_t[0].Amount, Currency = "EUR" },
+                    DebtorAccount = new SepaTransactionHelper.AccountPasser() { Iban = new SepaTransactionHelper.IbanHolder() { IBAN = record.CustomerIban } },
+                    DirectDebit = new SepaTransactionHelper.DrctDbtTx() { MandateRelatedInformation = new SepaTransactionHelper.MandateRelatedInformation() { DtOfSgntr = record.SignatureDate.ToString("yyyy-MM-dd"), MndtId = record.SepaReference } },
+                    InstructedAmount = new SepaTransactionHelper.InstructedAmount() { Value = record.OrderLines_t.Sum(l => l.Amount), Currency = "EUR" },
                     RelatedRemittanceInfo = new SepaTransactionHelper.UstrdHolder() { Unstructured = "" },
-                    PaymentIdentification = new SepaTransactionHelper.EndToEndHolder() { EndToEnd = "" }
+                    PaymentIdentification = new SepaTransactionHelper.EndToEndHolder() { EndToEnd = record.Installment_id.ToString() }
                 };
+                result.Add(transactionItem);
             }
-            return result;
+            return result.ToArray();
         }
 
 
