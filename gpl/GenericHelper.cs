@@ -17,14 +17,16 @@ namespace GaldaRex.Gpl
         }
 
         /// <summary>
-        /// All defined members of TEnum; with fromInstance only the members set in value (a zero
-        /// member only when value is zero).
+        /// All defined members of TEnum; with fromInstance only value itself, or for a [Flags] enum
+        /// the members set in value (a zero member only when value is zero).
         /// </summary>
         public static IEnumerable<TEnum> GetEnumerable<TEnum>(this TEnum value, bool fromInstance = false) where TEnum : struct
         {
             IEnumerable<TEnum> members = Enum.GetValues(typeof(TEnum)).Cast<TEnum>();
             if (!fromInstance)
                 return members;
+            if (!typeof(TEnum).IsDefined(typeof(FlagsAttribute), false))
+                return members.Where(m => m.Equals(value));
 
             long bits = Convert.ToInt64(value);
             return members.Where(m =>

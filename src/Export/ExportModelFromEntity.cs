@@ -103,8 +103,8 @@ namespace GaldaRex.Model.Export
                 var ep = property.EntityProperty.Compile( );
                 var value = ep.Invoke( entity );
 
-                // A null entity value throws NullReferenceException here.
-                jsonDictionary.Add( property.Key, value.ToString( ) );
+                // A null entity value is written as null.
+                jsonDictionary.Add( property.Key, value?.ToString( ) );
             }
 
             var json = JsonConvert.SerializeObject( jsonDictionary, Formatting.Indented );
