@@ -5,9 +5,10 @@ namespace GaldaRex.Model.Export.Enum.Backend
 	public enum ExportSignSymbolsEnum
 	{
 		Undefined,
+		None,
 		Plus_Minus,
-		DB_CR,
 		None_Minus,
+		DB_CR,
 		R_G,
 		I_U,
 		F_C
