@@ -88,7 +88,11 @@ namespace GaldaRex.Model.Extensions
                     }
                     else if (objPropertyValue is IEnumerable<IW10Entity>)
                     {
-                        foreach (IW10Entity subProperty in (objPropertyValue as IEnumerable<IW10Entity>))
+                        // Nulling a child's back reference runs its fixup, which takes the child
+                        // out of this collection: the loop runs over a copy, and the children are
+                        // put back afterwards as an array, which gets no fixup handler.
+                        IW10Entity[] children = (objPropertyValue as IEnumerable<IW10Entity>).ToArray();
+                        foreach (IW10Entity subProperty in children)
                         {
                             PropertyInfo subPropertyInfo = subProperty.GetType()
                                 .GetProperties()
@@ -101,6 +105,13 @@ namespace GaldaRex.Model.Extensions
                             }
 
                             RemoveCircularReferences(subProperty);
+                        }
+
+                        if (propertyInfo.CanWrite && children.Except(propertyInfo.GetValue(entity, null) as IEnumerable<IW10Entity>).Any())
+                        {
+                            Array restored = Array.CreateInstance(propertyInfo.PropertyType.GetGenericArguments()[0], children.Length);
+                            children.CopyTo(restored, 0);
+                            propertyInfo.SetValue(entity, restored, null);
                         }
                     }
                 }
