@@ -17,23 +17,12 @@ namespace GaldaRex.Gpl
         }
 
         /// <summary>
-        /// All defined members of TEnum; with fromInstance only value itself, or for a [Flags] enum
-        /// the members set in value (a zero member only when value is zero).
+        /// All defined members of TEnum; with fromInstance only value itself.
         /// </summary>
         public static IEnumerable<TEnum> GetEnumerable<TEnum>(this TEnum value, bool fromInstance = false) where TEnum : struct
         {
             IEnumerable<TEnum> members = Enum.GetValues(typeof(TEnum)).Cast<TEnum>();
-            if (!fromInstance)
-                return members;
-            if (!typeof(TEnum).IsDefined(typeof(FlagsAttribute), false))
-                return members.Where(m => m.Equals(value));
-
-            long bits = Convert.ToInt64(value);
-            return members.Where(m =>
-            {
-                long flag = Convert.ToInt64(m);
-                return flag == 0 ? bits == 0 : (bits & flag) == flag;
-            });
+            return fromInstance ? members.Where(m => m.Equals(value)) : members;
         }
 
         /// <summary>
