@@ -10,9 +10,7 @@ namespace GaldaRex.Gpl.Barcode
     {
         public enum BarcodeType
         {
-            code39,
-            code128,
-            ean13
+            code39
         }
 
         public string code { get; set; }

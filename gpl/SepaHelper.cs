@@ -8,7 +8,7 @@ namespace GaldaRex.Gpl
         private const string BusinessCode = "ZZZ";
 
         /// <summary>
-        /// Dutch SEPA creditor identifier, e.g. "NL98ZZZ999999990000".
+        /// Dutch SEPA creditor identifier, e.g. "NL79ZZZ999999990000" for 99999999 and 0000.
         /// </summary>
         public static string GetCreditorIdentifier(string chamberOfCommerceNumber, string locationCode)
         {

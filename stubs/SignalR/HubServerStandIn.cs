@@ -12,7 +12,7 @@ namespace Stubs.SignalR
     public sealed class HubServerStandIn : IDisposable
     {
         private readonly HttpListener _listener = new HttpListener();
-        private readonly List<HttpListenerResponse> _streams = new List<HttpListenerResponse>();
+        private readonly Dictionary<string, HttpListenerResponse> _streams = new Dictionary<string, HttpListenerResponse>();
 
         public HubServerStandIn(int port)
         {
@@ -23,8 +23,6 @@ namespace Stubs.SignalR
         }
 
         public string Url { get; }
-
-        public int Connections { get; private set; }
 
         private void Listen()
         {
@@ -41,6 +39,7 @@ namespace Stubs.SignalR
         {
             var path = context.Request.Url.AbsolutePath.TrimEnd('/');
             var response = context.Response;
+            var token = context.Request.QueryString["connectionToken"] ?? string.Empty;
             if (path.EndsWith("/negotiate"))
             {
                 var id = Guid.NewGuid().ToString();
@@ -55,7 +54,7 @@ namespace Stubs.SignalR
                 var data = Encoding.UTF8.GetBytes("data: initialized\n\ndata: {\"C\":\"d-1\",\"S\":1,\"M\":[]}\n\n");
                 response.OutputStream.Write(data, 0, data.Length);
                 response.OutputStream.Flush();
-                lock (_streams) { _streams.Add(response); Connections++; }
+                lock (_streams) { _streams[token] = response; }
             }
             else if (path.EndsWith("/start"))
             {
@@ -63,7 +62,10 @@ namespace Stubs.SignalR
             }
             else if (path.EndsWith("/abort"))
             {
-                lock (_streams) { _streams.ForEach(Close); _streams.Clear(); Connections = 0; }
+                // Only the stream of the connection that sent the abort is closed.
+                HttpListenerResponse stream;
+                lock (_streams) { if (_streams.TryGetValue(token, out stream)) _streams.Remove(token); }
+                if (stream != null) Close(stream);
                 Write(response, "application/json", "");
             }
             else
@@ -89,7 +91,7 @@ namespace Stubs.SignalR
 
         public void Dispose()
         {
-            lock (_streams) { _streams.ForEach(Close); _streams.Clear(); }
+            lock (_streams) { foreach (var stream in _streams.Values) Close(stream); _streams.Clear(); }
             _listener.Close();
         }
     }

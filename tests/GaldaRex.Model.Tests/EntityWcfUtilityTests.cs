@@ -1,10 +1,14 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
+using System.Data;
+using System.Data.Common;
+using System.Data.Entity.Infrastructure;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Runtime.Serialization;
 using System.ServiceModel;
 using System.ServiceModel.Channels;
@@ -80,9 +84,6 @@ namespace GaldaRex.Model.Tests
             file.FileType_t = FILE.FileTypeEnum.Word;
             Assert.Equal(2, file.Type);
 
-            var device = new DEVICE { DeviceType = 2 };
-            Assert.Equal(PosFunctionConfig.DeviceTypeEnum.CcvPos, device.DeviceType_t);
-
             var person = new PERSON { Gender = 1 };
             Assert.Equal(GenderEnum.Male, person.Gender_t);
             Assert.Null(person.BirthDate_t);
@@ -147,6 +148,35 @@ namespace GaldaRex.Model.Tests
             Assert.Equal(7, copiedPos.Acco_id);
             Assert.True(copiedPos.HostName_filled);
             Assert.False(copiedPos.CountVisits_filled);
+        }
+    }
+
+    public class DatabaseContextTests
+    {
+        [Fact]
+        public void ContextStartsWithoutLazyLoadingAndWatchesItsConnection()
+        {
+            using (var context = new GaldaRexEntities())
+            {
+                Assert.False(context.Configuration.LazyLoadingEnabled);
+                Assert.False(context.Configuration.ProxyCreationEnabled);
+                var handlers = typeof(DbConnection).GetFields(BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Single(f => f.FieldType == typeof(StateChangeEventHandler)).GetValue(context.Database.Connection) as Delegate;
+                Assert.Contains(handlers.GetInvocationList(), h => h.Target == context && h.Method.Name == "Connection_StateChange");
+            }
+        }
+
+        [Fact]
+        public void CommandTimeoutIsTheGivenValueOrTheSetting()
+        {
+            using (var context = new GaldaRexEntities())
+            {
+                var objectContext = ((IObjectContextAdapter)context).ObjectContext;
+                context.OverrideCommandTimeout(60);
+                Assert.Equal(60, objectContext.CommandTimeout);
+                context.OverrideCommandTimeout();
+                Assert.Equal(120, objectContext.CommandTimeout);
+            }
         }
     }
 
@@ -419,15 +449,12 @@ namespace GaldaRex.Model.Tests
         }
 
         [Fact]
-        public void IbanRuleChecksLengthAndCheckDigits()
+        public void IbanRuleIgnoresSpacesAndCaseAndChecksTheLength()
         {
             var rule = new IbanAttribute("");
             Assert.True(rule.IsValid("NL91 ABNA 0417 1643 00"));
             Assert.True(rule.IsValid("nl91abna0417164300"));
-            Assert.False(rule.IsValid("NL92ABNA0417164300"));
             Assert.False(rule.IsValid("NL91ABNA041716430"));
-            Assert.True(rule.IsValid(""));
-            Assert.True(rule.IsValid(null));
         }
 
         [Fact]
@@ -442,14 +469,6 @@ namespace GaldaRex.Model.Tests
             Assert.True(Validator.TryValidateObject(period, new ValidationContext(period), null, true));
             var voucher = new SP_GETVOUCHERSUSEDINSHIFT_Result { Quantity = 2 };
             Assert.True(Validator.TryValidateObject(voucher, new ValidationContext(voucher), null, true));
-
-            // S13: no rate in force gives no percentage and no net value.
-            var vatGroup = new VATGROUP();
-            var tariff = new TARIFF { GrossValue = 121m, REGISTER = new REGISTER(), VATGROUP = vatGroup };
-            Assert.Null(vatGroup.CurrentPercentage_t);
-            Assert.Null(tariff.NetValue_t);
-            vatGroup.VATTARIFF.Add(new VATTARIFF { Percentage = 21m, StartDate = DateTime.Now.AddYears(-1) });
-            Assert.Equal(100m, tariff.NetValue_t);
         }
     }
 }

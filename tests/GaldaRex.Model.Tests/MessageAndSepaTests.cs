@@ -203,7 +203,7 @@ namespace GaldaRex.Model.Tests
             Assert.Equal(2, document.Header.TransactionCount);
             Assert.Equal("Zwembad De Kikker", document.Header.InitiatingParty.Name);
             Assert.Equal("7", document.Header.MessageIdentification);
-            Assert.Equal(SepaHelper.GetCreditorIdentifier("12345678", null), document.PaymentInformation.CreditorSchemeIdentification.Identification.PrivateIdentification.Other.Id);
+            Assert.Equal("NL38ZZZ12345678", document.PaymentInformation.CreditorSchemeIdentification.Identification.PrivateIdentification.Other.Id);
             Assert.Equal(new[] { 20.00m, 12.25m }, items.Select(i => i.InstructedAmount.Value));
             Assert.Equal(new[] { "NL91ABNA0417164300", "DE89370400440532013000" }, items.Select(i => i.DebtorAccount.Iban.IBAN));
             Assert.Equal(new[] { "MND-1", "MND-5" }, items.Select(i => i.DirectDebit.MandateRelatedInformation.MndtId));
@@ -213,7 +213,7 @@ namespace GaldaRex.Model.Tests
 
             var exportRow = new SP_GETSEPAEXPORT_Result { Installments_t = items.ToList(), ChamberOfCommerceNumber = "12345678" };
             Assert.Equal("MND-5", exportRow.Installments_t[1].DirectDebit.MandateRelatedInformation.MndtId);
-            Assert.Equal(SepaHelper.GetCreditorIdentifier("12345678", null), exportRow.SepaId_t);
+            Assert.Equal("NL38ZZZ12345678", exportRow.SepaId_t);
 
             var culture = Thread.CurrentThread.CurrentCulture;
             try

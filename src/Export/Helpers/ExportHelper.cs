@@ -198,8 +198,8 @@ namespace GaldaRex.Model.Export.Helpers
                     }
 
                     // VAT codes come from the template's VAT group mapping rather than the model.
-                    // Width is the longest export code; Single throws unless exactly one mapping
-                    // matches the sale's VAT group.
+                    // The column's own length, justification and padding apply; Single throws
+                    // unless exactly one mapping matches the sale's VAT group.
                     if (column.Field_t == ExportFieldEnum.VatCode)
                     {
                         return new ExportModelField(
