@@ -1771,13 +1771,14 @@ namespace GaldaRex.Model
 
                 // VAT is computed only for a line whose register has none of the four REGISTER*
                 // parts set. A line without a register, or with any of those parts, reports 0.
-                // This branch reads TARIFF1.CurrentVatTariff, so the tariff navigation must be
-                // loaded for such lines.
+                // This branch reads TARIFF1.CurrentVatTariff; a line without a loaded tariff also
+                // reports 0.
                 if ((this.REGISTER != null)
                 && (this.REGISTER.REGISTERPACKAGE == null)
                 && (this.REGISTER.REGISTERDEBIT == null)
                 && (this.REGISTER.REGISTERDISCOUNT == null)
-                && (this.REGISTER.REGISTERRETURNDEBIT == null))
+                && (this.REGISTER.REGISTERRETURNDEBIT == null)
+                && (this.TARIFF1 != null))
                 {
                     vatTariff = this.TARIFF1.CurrentVatTariff;
                 }

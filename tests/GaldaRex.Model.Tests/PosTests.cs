@@ -295,6 +295,7 @@ namespace GaldaRex.Model.Tests
 
             var nineLine = new CONCEPTORDERLINE { REGISTER = article, TARIFF1 = new TARIFF { VATGROUP = VatGroup(9m) }, CalculatedTariff = 10m };
             Assert.Equal(0.83m, nineLine.VatTariff);
+            Assert.Equal(0m, new CONCEPTORDERLINE { REGISTER = article, CalculatedTariff = 10m }.VatTariff);
 
             // No rate in force yet: no percentage and no net value.
             var future = new VATGROUP();
