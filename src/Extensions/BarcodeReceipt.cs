@@ -207,7 +207,8 @@ namespace GaldaRex.Model.Extensions
 			lines.AddRange(GetBarcodeLines(Width));
 
 			lines.Add(new TextLine { Content = ReceiptHelper.GetSeparator(Width, '_') });
-			lines.AddRange(Footer.GetLines(Width));
+			if (Footer != null)
+				lines.AddRange(Footer.GetLines(Width));
 
 			return lines.ToArray();
 			

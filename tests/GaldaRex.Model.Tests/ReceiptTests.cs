@@ -296,6 +296,8 @@ namespace GaldaRex.Model.Tests
             var barcode = Assert.Single(lines.OfType<BarcodeLine>()).Barcode;
             Assert.Equal("000123456", barcode.code);
             Assert.Equal(Barcode.BarcodeType.code39, barcode.type);
+            serializer.Footer = null;
+            Assert.Equal(lines.Count - 1, new BarcodeReceipt(serializer, 40).ReceiptAsLines.Count);
         }
 
         private static SHIFT Shift(PERSON cashier) => new SHIFT
