@@ -103,6 +103,17 @@ namespace GaldaRex.Model.Extensions
                             {
                                 subPropertyInfo.SetValue(subProperty, null, null);
                             }
+                            else
+                            {
+                                foreach (PropertyInfo collectionPropertyInfo in subProperty.GetType()
+                                    .GetProperties()
+                                    .Where(p => p.GetValue(subProperty, null) is IEnumerable<IW10Entity>
+                                        && (p.GetValue(subProperty, null) as IEnumerable<IW10Entity>).Any(c => Object.Equals(entity, c)))
+                                    .ToArray())
+                                {
+                                    collectionPropertyInfo.SetValue(subProperty, null, null);
+                                }
+                            }
 
                             RemoveCircularReferences(subProperty);
                         }
