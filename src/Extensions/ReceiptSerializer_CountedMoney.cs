@@ -63,7 +63,7 @@ namespace GaldaRex.Model.Extensions
                     { City = _shift.POS.ACCO.ADDRESS.City, HouseLetter = _shift.POS.ACCO.ADDRESS.HouseLetter, HouseNumber = _shift.POS.ACCO.ADDRESS.HouseNumber, HouseNumberAddition = _shift.POS.ACCO.ADDRESS.HouseNumberAddition, HouseNumberDesignation = _shift.POS.ACCO.ADDRESS.HouseNumberDesignation, Street = _shift.POS.ACCO.ADDRESS.Street, ZipCode = _shift.POS.ACCO.ADDRESS.ZipCode } : new ReceiptHelper.Address()),
                     PhoneNumber = _shift.POS.ACCO.PhoneNumber,
                 },
-                new ReceiptHelper.ApplicationUser
+                (_person == null) ? new ReceiptHelper.ApplicationUser() : new ReceiptHelper.ApplicationUser
                 {
                     FirstName = _person.FirstName,
                     Prefixes = _person.Prefixes,

@@ -330,6 +330,7 @@ namespace GaldaRex.Model.Tests
             Assert.Contains("Actiebon".PadRight(26) + "   1      5,00", lines);
             Assert.Contains("Currency".PadRight(35) + "23,00", lines);
             Assert.Contains("Vouchers".PadRight(35) + "20,00", lines);
+            Assert.Contains("Currency".PadRight(35) + "23,00", new ReceiptSerializer_CountedMoney(40, Shift(cashier), null, counted).ReceiptLines);
         }
 
         [Fact]
