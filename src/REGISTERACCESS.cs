@@ -121,10 +121,11 @@ namespace GaldaRex.Model{
                 }
             }
             set {
-                // Null and 0 leave the stored limit unchanged, so this property only ever sets a
-                // positive limit.
+                // Null and 0 store 0, which means no visit limit.
                 if (value != null && value > 0) {
                     this.MaxNumberOfVisitsForPeriod = (byte)value;
+                } else {
+                    this.MaxNumberOfVisitsForPeriod = 0;
                 }
             }
         }

@@ -98,6 +98,9 @@ namespace GaldaRex.Model.Tests
             access.ValidPeriodFixedEnd_t = new DateTime(2024, 3, 31);
             Assert.Equal(new DateTime(2024, 4, 1), access.ValidPeriodFixedEnd);
             Assert.Equal(new DateTime(2024, 3, 31), access.ValidPeriodFixedEnd_t);
+            access.MaxNumberOfVisitsForPeriod_t = 4;
+            access.MaxNumberOfVisitsForPeriod_t = null;
+            Assert.Equal(0, access.MaxNumberOfVisitsForPeriod);
         }
 
         [Fact]
