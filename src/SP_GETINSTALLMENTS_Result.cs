@@ -52,9 +52,9 @@ namespace GaldaRex.Model
                 {
                     return decimal.Zero;
                 }
-                // Sums AmountSold, which uses QuantitySold, so returned quantities still count in
-                // the total.
-                return this.OrderLines_t.Sum(l => l.AmountSold);
+                // Sums Amount, which uses QuantityNotReturned, so returned quantities do not count
+                // in the total.
+                return this.OrderLines_t.Sum(l => l.Amount);
             }
         }
 

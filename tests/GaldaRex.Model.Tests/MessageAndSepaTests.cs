@@ -169,6 +169,9 @@ namespace GaldaRex.Model.Tests
             row.InstallmentStatus_t = InstallmentStatusEnum.Open;
             Assert.False(row.RequiresDirectDebitFrontdesk(InstallmentStatusEnum.Canceled));
             Assert.Equal(0m, new SP_GETINSTALLMENTS_Result().TotalAmount);
+            var partlyReturned = new SP_GETINSTALLMENTS_Result.OrderLinesSerializer.OrderLine { QuantitySold = 3, QuantityNotReturned = 2, Tariff = 7.50m };
+            var lines = new SP_GETINSTALLMENTS_Result.OrderLinesSerializer { OrderLines = new[] { partlyReturned } };
+            Assert.Equal(15.00m, new SP_GETINSTALLMENTS_Result { OrderLinesXml = SerializationHelper.Serialize(lines) }.TotalAmount);
         }
 
         [Fact]
