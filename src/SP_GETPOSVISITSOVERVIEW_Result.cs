@@ -13,10 +13,9 @@ namespace GaldaRex.Model
 
         public Int32 VisitsTotal_t
         {
-            // Adds Visits6 to Visits20 plus VisitsOther. Every column must hold a value, because
-            // .Value throws InvalidOperationException on any null. Example: 3 in Visits6, 5 in
-            // Visits20 and 0 elsewhere gives 8.
-            get { return Visits6.Value + Visits7.Value + Visits8.Value + Visits9.Value + Visits10.Value + Visits11.Value + Visits12.Value + Visits13.Value + Visits14.Value + Visits15.Value + Visits16.Value + Visits17.Value + Visits18.Value + Visits19.Value + Visits20.Value + VisitsOther.Value; }
+            // Adds Visits6 to Visits20 plus VisitsOther. A null column counts as zero. Example: 3
+            // in Visits6, 5 in Visits20 and 0 elsewhere gives 8.
+            get { return Visits6.GetValueOrDefault() + Visits7.GetValueOrDefault() + Visits8.GetValueOrDefault() + Visits9.GetValueOrDefault() + Visits10.GetValueOrDefault() + Visits11.GetValueOrDefault() + Visits12.GetValueOrDefault() + Visits13.GetValueOrDefault() + Visits14.GetValueOrDefault() + Visits15.GetValueOrDefault() + Visits16.GetValueOrDefault() + Visits17.GetValueOrDefault() + Visits18.GetValueOrDefault() + Visits19.GetValueOrDefault() + Visits20.GetValueOrDefault() + VisitsOther.GetValueOrDefault(); }
         }
 
         [DataMember(Order = 1)]

@@ -349,6 +349,7 @@ namespace GaldaRex.Model.Tests
                 var visits = new SP_GETPOSVISITSOVERVIEW_Result { Visits6 = 3, Visits7 = 0, Visits8 = 0, Visits9 = 0, Visits10 = 0, Visits11 = 0, Visits12 = 0, Visits13 = 0,
                     Visits14 = 0, Visits15 = 0, Visits16 = 0, Visits17 = 0, Visits18 = 0, Visits19 = 0, Visits20 = 5, VisitsOther = 1 };
                 Assert.Equal(9, visits.VisitsTotal_t);
+                Assert.Equal(8, new SP_GETPOSVISITSOVERVIEW_Result { Visits6 = 3, Visits20 = 5 }.VisitsTotal_t);
 
                 Assert.Equal(new[] { "PaymentMethod Enum_PaymentMethodEnum_Cash", "register_id 12", "Kas", "" }, new[]
                 {
