@@ -255,7 +255,7 @@ namespace GaldaRex.Model
 
 
                 // We're left with normal items
-                return CalculatedTariff.Value;
+                return CalculatedTariff;
             }
         }
 

@@ -338,6 +338,7 @@ namespace GaldaRex.Model.Tests
                 var packageItem = new SP_GETRECEIPTDETAILS_Result { RegisterType = "Article", PackageLine_id = 1, CalculatedTariff = 12m };
                 Assert.Equal((30m, 30m), (package.RemainingTariff_t, package.DisplayedTariff.Value));
                 Assert.Null(packageItem.DisplayedTariff);
+                Assert.Null(new SP_GETRECEIPTDETAILS_Result { RegisterType = "Article" }.DisplayedTariff);
 
                 Assert.Equal(20m, new SP_GETRECEIPTDETAILS_Result { RegisterType = "Access", CalculatedTariff = 20m, AccessSold = TwoPassesXml, IsNoCustomerNoIdentification = true }.RemainingTariff_t);
                 Assert.Equal(0m, new SP_GETRECEIPTDETAILS_Result { RegisterType = "Article" }.RemainingTariff_t);
