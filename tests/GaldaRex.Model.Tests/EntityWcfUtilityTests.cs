@@ -232,7 +232,7 @@ namespace GaldaRex.Model.Tests
             Assert.Equal("[NoTokenSpecified], See details for more information.", fault.Reason.ToString());
             Assert.Equal("NoTokenSpecified", fault.Detail.ResourceKey);
 
-            // A concept-order fault made from an exception has no key: the base reason stands in (S14).
+            // A concept-order fault made from an exception has no key: the base reason stands in.
             var conceptFault = new ConceptOrderFault(new InvalidOperationException("outer", new Exception("stock too low")));
             var thrown = Assert.ThrowsAny<FaultException<GaldaRexFault>>(() => GaldaRexFaultException.Throw(conceptFault));
             Assert.Equal("stock too low, See details for more information.", thrown.Reason.ToString());
@@ -244,7 +244,7 @@ namespace GaldaRex.Model.Tests
         [Fact]
         public void FaultBecomesUserText()
         {
-            // Keys without a text come back as the key, so their placeholders are still filled (S8).
+            // Keys without a text come back as the key, so their placeholders are still filled.
             var detail = new GaldaRexFault("Value {0} for {1}", new[]
             {
                 new GaldaRexFaultFormatArgument("Max {0} items", true, new object[] { 5 }),
@@ -463,7 +463,7 @@ namespace GaldaRex.Model.Tests
         [Fact]
         public void MendedSlipsHold()
         {
-            // S6: validation of the int properties no longer throws; their ranges still apply.
+            // Validation of the int properties does not throw; their ranges apply.
             var counted = new CountedMoney { OneEuro = 3, TenEuros = 1000 };
             var results = new List<ValidationResult>();
             Assert.False(Validator.TryValidateObject(counted, new ValidationContext(counted), results, true));

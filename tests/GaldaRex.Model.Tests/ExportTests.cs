@@ -136,7 +136,6 @@ namespace GaldaRex.Model.Tests
             Assert.Contains(file, new[] { expected(before), expected(DateTime.Now.ToString("yyyyMMdd")) });
         }
 
-        // ---- EXP-1 ----
 
         [Fact]
         public void CatalogueListsEachSourceWithItsFieldsAndRowType()
@@ -164,7 +163,6 @@ namespace GaldaRex.Model.Tests
             Assert.Throws<ArgumentException>(() => ExportHelper.GetModelNames(null, S.Undefined, true).ToList());
         }
 
-        // ---- EXP-2 ----
 
         [Fact]
         public void ValidateRefusesTheDelimiterInASettingAndRowsWiderThanTheLine()
@@ -183,7 +181,6 @@ namespace GaldaRex.Model.Tests
             Assert.Throws<TemplateConfigurationException>(() => txt.Validate());
         }
 
-        // ---- EXP-3, EXP-4 (with EXP-5, EXP-6, EXP-8 as the file uses them) ----
 
         [Fact]
         public void DelimitedCsvFileComesOutAsTheSettingsSay()
@@ -200,7 +197,7 @@ namespace GaldaRex.Model.Tests
         [Fact]
         public void FixedWidthTxtFileComesOutAsTheSettingsSay()
         {
-            // Text is cut to the column, empty values fill it, the VAT code follows its own column (S3).
+            // Text is cut to the column, empty values fill it, the VAT code follows its own column.
             InCulture("nl-NL", () => AssertFile(date =>
                 "KASSA-----" + date + "    \r\n" +
                 "00101" + "Kantine en" + "008000" + "H  " + "0002" + "+0001250" + "\r\n" +
@@ -210,7 +207,6 @@ namespace GaldaRex.Model.Tests
                 () => ExportFile(TxtTemplate())));
         }
 
-        // ---- EXP-5 ----
 
         [Fact]
         public void ExportDataRowsBecomeModels()
@@ -226,12 +222,11 @@ namespace GaldaRex.Model.Tests
 
             var payment = PaymentDataExportModel.Initialize(Payment("1000", "Kas", 9.5m, 1));
             Assert.Equal(("1000", "Kas", 9.5m, 1), (payment.PaymentLedgerAccount, payment.PaymentLedgerAccountDescription, payment.Amount, payment.Quantity));
-            Assert.Equal((S.PaymentData, ExportRowTypeEnum.PaymentRow), (payment.Source, payment.RowType));   // S2
+            Assert.Equal((S.PaymentData, ExportRowTypeEnum.PaymentRow), (payment.Source, payment.RowType));
             Assert.Equal(new[] { "PaymentLedgerAccount", "PaymentLedgerAccountDescription", "Amount", "Quantity" },
-                payment.Properties.Select(p => ((IExportFieldMap)p).FieldName));                              // S1
+                payment.Properties.Select(p => ((IExportFieldMap)p).FieldName));
         }
 
-        // ---- EXP-6 ----
 
         [Fact]
         public void ExportStringCutsFormatsPadsAndQuotes()
@@ -250,7 +245,6 @@ namespace GaldaRex.Model.Tests
             Assert.Equal("\"\"", new ExportString<string>("", 4).SetDelimiter(true).SetPadding(P.None).SetQuote(ExportQuoteEnum.Double).ToString());
         }
 
-        // ---- EXP-7 ----
 
         [Fact]
         public void DateColumnsResolveFromTheExportDate()
@@ -273,7 +267,6 @@ namespace GaldaRex.Model.Tests
             Assert.Throws<IndexOutOfRangeException>(() => value(F.Tariff, date));
         }
 
-        // ---- EXP-8 ----
 
         [Fact]
         public void FixedValuesAndRunningNumbers()
@@ -293,7 +286,6 @@ namespace GaldaRex.Model.Tests
             Assert.Throws<InvalidOperationException>(() => new EXPORTSALESROWCONFIG().ResolveFreeFieldValue(t));
         }
 
-        // ---- EXP-9 ----
 
         [Fact]
         public void SalesRowAsJson()
@@ -305,11 +297,10 @@ namespace GaldaRex.Model.Tests
             Assert.Equal(19, o.Count);
             Assert.Equal(("Bar", "8000", "1", "2", "12.5", ""), ((string)o["RegisterDescription"], (string)o["LedgerAccount1"],
                 (string)o["VatGroupId"], (string)o["Quantity"], (string)o["Tariff"], (string)o["ConceptOrderLineRemark"]));
-            Assert.Equal(JTokenType.Null, o["VatCode"].Type);                   // VatGroupCode is not filled from the database (P1)
+            Assert.Equal(JTokenType.Null, o["VatCode"].Type);                   // VatGroupCode is not filled from the database
             Assert.Contains("\n  \"", json);                                      // indented
         }
 
-        // ---- EXP-10 ----
 
         [Fact]
         public void OptionSymbolsAndLabels()

@@ -32,7 +32,7 @@ namespace GaldaRex.Model.Tests
             + "<LessonTimeModel><WeekDay>1</WeekDay><FromTime>1900-01-01T17:30:00</FromTime><TillTime>1900-01-01T18:15:00</TillTime><LessonGroupDescription>Swim B</LessonGroupDescription></LessonTimeModel>"
             + "</ArrayOfLessonTimeModel>";
 
-        [Fact] // LES-1
+        [Fact]
         public void LessonTimesAreDescribedAndFlaggedFullAtTheGroupMaximum()
         {
             InDutch(() =>
@@ -58,7 +58,7 @@ namespace GaldaRex.Model.Tests
             });
         }
 
-        [Fact] // LES-2
+        [Fact]
         public void DayPartsAreListedByKeyHourAndText()
         {
             var model = new DayPartModel(WeekDayEnum.Friday, DayPartModel.DayPartEnum.Morning, DayPartModel.DayPartEnum.Evening);
@@ -70,7 +70,7 @@ namespace GaldaRex.Model.Tests
             Assert.Throws<ArgumentOutOfRangeException>(() => new DayPartModel(WeekDayEnum.Friday) { DayPartValues = new[] { 7 } }.DayPartListString);
         }
 
-        [Fact] // LES-3
+        [Fact]
         public void SubscriptionMoveRowsGiveEntityTypeProcessAndCulture()
         {
             var rows = new[] { 1, 2, 3, (int?)null }.Select(t => new SP_APPLYMULTIPLESTUDENTSUBSCRIPTIONS_Result { ListType = t }).ToArray();
@@ -92,7 +92,7 @@ namespace GaldaRex.Model.Tests
             Assert.Equal(WeekDayEnum.Tuesday, move.WeekDay_t);
         }
 
-        [Fact] // LES-4
+        [Fact]
         public void StudentAdministrationRowsBecomePersonsAddressesAndTexts()
         {
             InDutch(() =>
@@ -152,7 +152,7 @@ namespace GaldaRex.Model.Tests
             });
         }
 
-        [Fact] // LES-5
+        [Fact]
         public void ExtensionBatchTellsWhyASubscriptionWasOrWasNotExtended()
         {
             InDutch(() =>
@@ -178,7 +178,7 @@ namespace GaldaRex.Model.Tests
             });
         }
 
-        [Fact] // LES-6
+        [Fact]
         public void PlannedEventsTakeTheirColourFromThePalette()
         {
             IPlannedEvent coming = new SP_OBJECTSCHEDULE_GETSCHEDULESFORPERIOD_Result { Color_id = 3, RepetitionStrategy = 1, DateTimeStart = DateTime.Now.AddDays(1), ScheduleDescription = "Banen" };
@@ -190,7 +190,7 @@ namespace GaldaRex.Model.Tests
             Assert.Throws<ArgumentException>(() => PaletteHelper.CurrentForegroundPalette.GetColorCode(2));
         }
 
-        [Fact] // LES-7
+        [Fact]
         public void ThemesAndSmileysAreSortedAndTheBaseThemeComesFromTheBuiltInImages()
         {
             byte[] png = { 1, 2, 3 };
@@ -223,7 +223,7 @@ namespace GaldaRex.Model.Tests
             Assert.Same(themes.BaseSmileys.SmileyHigh, themes.BaseSmileys.FindFileById(0));
         }
 
-        [Fact] // LES-8
+        [Fact]
         public void StudentProgressListsTheTargetsOfTheLevel()
         {
             var level = new LEARNINGLEVEL();
@@ -238,7 +238,7 @@ namespace GaldaRex.Model.Tests
                 new[] { "www.zwemmen.nl/a", "HTTPS://zwemmen.nl", " " }.Select(l => new SP_GETSTUDENTPROGRESSOFLEARNINGCOURSE_Result { LearningTargetWebLink = l }.LearningTargetWebLink_t));
         }
 
-        [Fact] // REP-1
+        [Fact]
         public void SendFileLinesAreWrittenFromTheProcedureRows()
         {
             InDutch(() =>
@@ -273,7 +273,7 @@ namespace GaldaRex.Model.Tests
             });
         }
 
-        [Fact] // REP-2
+        [Fact]
         public void ReportTableTakesTypedColumnsAndSortsOnSeveralKeys()
         {
             Func<string, string, int?, DateTime, SP_GETSTUDENTWAITLISTOVERVIEW_Result> row = (acco, surname, position, start) =>
@@ -308,7 +308,7 @@ namespace GaldaRex.Model.Tests
             return Enumerable.Range(0, 30).Select(i => typeof(ReportDataRow).GetProperty("Item" + i).GetValue(row, null));
         }
 
-        [Fact] // REP-3
+        [Fact]
         public void SalesAndShiftOverviewRowsGiveNamesPaymentTextsAndTotals()
         {
             InDutch(() =>
@@ -382,7 +382,7 @@ namespace GaldaRex.Model.Tests
             });
         }
 
-        [Fact] // REP-4
+        [Fact]
         public void ResidualValueShowsTheLastValidDayAndMasksDeletedPersons()
         {
             InDutch(() =>
@@ -403,7 +403,7 @@ namespace GaldaRex.Model.Tests
             });
         }
 
-        [Fact] // REP-5
+        [Fact]
         public void PersonHistoryWritesOneLinePerMutationOrVisitNewestFirst()
         {
             InDutch(() =>
@@ -444,7 +444,7 @@ namespace GaldaRex.Model.Tests
             });
         }
 
-        [Fact] // REP-6
+        [Fact]
         public void PersonSearchRowsGiveDisplayFieldsAndCompleteness()
         {
             InDutch(() =>

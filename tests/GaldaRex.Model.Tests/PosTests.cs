@@ -26,7 +26,6 @@ namespace GaldaRex.Model.Tests
         private static readonly DateTime Jan1 = new DateTime(2024, 1, 1);
         private static readonly DateTime Apr1 = new DateTime(2024, 4, 1);
 
-        // POS-1
         [Fact]
         public void AccessCheckParametersTravelAsBase64AndRowsReadAsTheGateShowsThem()
         {
@@ -71,7 +70,6 @@ namespace GaldaRex.Model.Tests
             + "<StartDate>2024-01-01T00:00:00</StartDate><EndDate>9000-01-01T00:00:00</EndDate><SoldCredits>0</SoldCredits><UsedCredits>0</UsedCredits></AccessSold>"
             + "</AccessSolds></AccessSoldSerializer>";
 
-        // POS-2 (with the pass lines of POS-4 built from the same row)
         [Fact]
         public void IdentificationLookupRowBecomesTheWebResult()
         {
@@ -128,7 +126,6 @@ namespace GaldaRex.Model.Tests
             });
         }
 
-        // POS-3
         [Fact]
         public void CardListShowsStatusDatesNameAndNumber()
         {
@@ -159,7 +156,6 @@ namespace GaldaRex.Model.Tests
             });
         }
 
-        // POS-4
         [Fact]
         public void SoldPassesGiveRemainingCreditsLastValidDayAndDetails()
         {
@@ -194,7 +190,6 @@ namespace GaldaRex.Model.Tests
             });
         }
 
-        // POS-5
         [Fact]
         public void TillMustOpenAShiftUnlessThePersonHasOneRunningFromToday()
         {
@@ -209,7 +204,6 @@ namespace GaldaRex.Model.Tests
             Assert.False(new POSFRONTDESK().MustOpenNewShift(1));
         }
 
-        // POS-6
         [Fact]
         public void RegisterTypeComesFromItsSubRecordAndDecidesTheRules()
         {
@@ -246,7 +240,6 @@ namespace GaldaRex.Model.Tests
             return register;
         }
 
-        // POS-7
         [Fact]
         public void PackagePriceIsTheHighestTariffOfItsChoicesInTheGroup()
         {
@@ -275,7 +268,6 @@ namespace GaldaRex.Model.Tests
             return group;
         }
 
-        // POS-8
         [Fact]
         public void BasketTotalsAndTheVatInTheirPrices()
         {
@@ -315,7 +307,6 @@ namespace GaldaRex.Model.Tests
             + "<AccessEndDate>9000-01-01T00:00:00</AccessEndDate><RemainingAccessFactor>0.25</RemainingAccessFactor></AccessSold>"
             + "</Items></AccessSoldSerializer>";
 
-        // POS-9
         [Fact]
         public void ReceiptRefundGivesWhatIsLeftOfEachLine()
         {
@@ -350,7 +341,6 @@ namespace GaldaRex.Model.Tests
             });
         }
 
-        // POS-10
         [Fact]
         public void FrontDeskSettingsAreReadFromTheProcedureRow()
         {
@@ -377,7 +367,6 @@ namespace GaldaRex.Model.Tests
             Assert.Equal("NotificationsIconAccoVisitCount", row.AccoAccessCountMessage);
         }
 
-        // POS-11
         [Fact]
         public void HardwareConfigurationReadsBackWhatWasStored()
         {
@@ -394,7 +383,6 @@ namespace GaldaRex.Model.Tests
             Assert.Equal(23, device.DeviceType);
         }
 
-        // POS-12
         [Fact]
         public void DeviceMessageSeverityComesFromItsType()
         {
@@ -407,7 +395,6 @@ namespace GaldaRex.Model.Tests
             Assert.Equal(((byte)3, PosMessageSeverityEnum.Error), (stored.Severity, stored.Severity_t));
         }
 
-        // POS-13
         [Fact]
         public void CashCountAndShiftCloseFigures()
         {
@@ -447,7 +434,6 @@ namespace GaldaRex.Model.Tests
             });
         }
 
-        // POS-14
         [Fact]
         public void TransactionPaymentsTotalAndPerMethod()
         {
@@ -465,7 +451,6 @@ namespace GaldaRex.Model.Tests
             Assert.Equal("Enum_PaymentMethodEnum_Voucher", payments.Serializer.Payments[0].MethodResource);
         }
 
-        // POS-15
         [Fact]
         public void PaymentTerminalJournalShowsTicketLines()
         {
@@ -483,7 +468,6 @@ namespace GaldaRex.Model.Tests
             });
         }
 
-        // POS-16
         [Fact]
         public void EmployeeAccessTimeWindowsPerWeekday()
         {
@@ -497,7 +481,6 @@ namespace GaldaRex.Model.Tests
             Assert.Equal((7, GaldaRexEntities.DEFAULT_DATE), ((int)window.WeekDay, window.FromTime));
         }
 
-        // POS-17
         [Fact]
         public void AccessDisplayAndMobileDeviceSettingsShowNotSpecifiedTexts()
         {

@@ -244,7 +244,7 @@ namespace GaldaRex.Model.Tests
                         Header = header, PERSON = Customer("nl-NL"),
                         ACCESS = new AccessSer.Access { RegisterDescription = "10-badenkaart", SoldCredits = 10, UsedCredits = 3, AccessStartDate = new DateTime(2024, 2, 1), AccessEndDate = new DateTime(2025, 2, 1) },
                     },
-                    // S9: an empty culture keeps the thread culture; S7: an unlimited right prints DEFAULT_DATE.
+                    // An empty culture keeps the thread culture; an unlimited right prints DEFAULT_DATE.
                     new AccessSer
                     {
                         Header = header, PERSON = Customer(""),
@@ -278,7 +278,7 @@ namespace GaldaRex.Model.Tests
             var serializer = new BarcodeSer
             {
                 Header = new BarcodeSer.ReceiptHeader { AccessDateTime = Date, POS = new ReceiptHelper.Pos { Description = "Poort 1", ACCO = Acco() } },
-                PERSON = Customer(""), // S9
+                PERSON = Customer(""),
                 InternalNumber = "000123456",
                 Registers = new[] { new BarcodeSer.Register { Description = "Zwemles" }, new BarcodeSer.Register { Description = "Sauna" } },
                 Footer = new BarcodeSer.ReceiptFooter { AdvertisingTextOnReceipt = "Tot ziens" },
@@ -288,7 +288,7 @@ namespace GaldaRex.Model.Tests
             var texts = lines.OfType<TextLine>().Select(l => l.Content).ToArray();
             AssertFits(texts, 40);
             AssertLine(texts, "PosAccessPoint", "Poort 1");
-            AssertLine(texts, "Date", Date.ToString("g", Nl)); // S4: the access time, not the print time
+            AssertLine(texts, "Date", Date.ToString("g", Nl)); // the access time, not the print time
             AssertLine(texts, "Student", "Anna Bakker");
             Assert.Contains("  - Zwemles", texts);
             Assert.Contains("  - Sauna", texts);
