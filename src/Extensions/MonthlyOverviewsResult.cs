@@ -62,22 +62,22 @@ namespace GaldaRex.Model.Extensions
 			}
 			// Line order is fixed: the totals line first, then invoices, cash book and monthly
 			// statements, each in the order its procedure returns.
-			lines.Add(period.SendFileKbe(businessNumber, "|", startingBalance, closingBalance, finalCashValue));
+			lines.Add(period.SendFileKbe(businessNumber, SENDFILE_SEPARATOR, startingBalance, closingBalance, finalCashValue));
 
 			// A fresh output parameter is made before each procedure call.
 			ObjectParameter result = new ObjectParameter("result", typeof(bool));
 			var invoicesResult = db.SP_GETINVOICEOVERVIEW(period.DateStart, period.DateEnd, 0, result).ToArray();
-			lines.AddRange(invoicesResult.Select(i => i.GetSendFileString(period, businessNumber, "|")));
+			lines.AddRange(invoicesResult.Select(i => i.GetSendFileString(period, businessNumber, SENDFILE_SEPARATOR)));
 
 			result = new ObjectParameter("result", typeof(bool));
 			// The cash book procedure gets the current thread culture name, so its output depends
 			// on the culture of the calling thread.
 			var cashBookResult = db.SP_GETCASHBOOKSTATEMENT(period.DateStart, period.DateEnd, 0, false, System.Threading.Thread.CurrentThread.CurrentCulture.ToString(), result).ToArray();
-			lines.AddRange(cashBookResult.Select(i => i.GetSendFileString(period, businessNumber, "|")));
+			lines.AddRange(cashBookResult.Select(i => i.GetSendFileString(period, businessNumber, SENDFILE_SEPARATOR)));
 
 			result = new ObjectParameter("result", typeof(bool));
 			var monthlyStatementResult = db.SP_GETMONTHLYSTATEMENT(period.DateStart, period.DateEnd, 0, result).ToArray();
-			lines.AddRange(monthlyStatementResult.Select(i => i.GetSendFileString(period, "|")));
+			lines.AddRange(monthlyStatementResult.Select(i => i.GetSendFileString(period, SENDFILE_SEPARATOR)));
 
 			var sendfile = new FILE
 			{

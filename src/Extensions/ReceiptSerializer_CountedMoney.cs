@@ -86,8 +86,7 @@ namespace GaldaRex.Model.Extensions
                 }
                 result.Add(ReceiptHelper.GetSeparator(_receiptWidth));
 
-                // 14 matches the amount column width of 4 plus the total column width of 10.
-                int amountFieldWidthIncludingSeperators = 14;
+                int amountFieldWidthIncludingSeperators = _amountColumnWidth + _totalColumnWidth;
                 // The description column gets what remains after 14 characters for the count and
                 // total columns; for a 40-wide receipt that leaves 26. Below 15 it drops to 0 and
                 // the heading simply runs together.
