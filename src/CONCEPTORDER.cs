@@ -442,7 +442,7 @@ namespace GaldaRex.Model
         #region Extended Properties
         public decimal TotalPrice_t
         {
-            get { return this.CONCEPTORDERLINE.Sum(l => l.CalculatedTariff * (decimal)l.Quantity); }
+            get { return this.CONCEPTORDERLINE.Sum(l => l.CalculatedTariff * l.Quantity); }
         }
 
         /// <summary>

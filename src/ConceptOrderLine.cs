@@ -1907,7 +1907,7 @@ namespace GaldaRex.Model
         /// </summary>
         public InstallmentIntervalEnum InstallmentInterval_t
         {
-            get { return EnumHelper.ByteToEnum<InstallmentIntervalEnum>((int)this.InstallmentInterval); }
+            get { return EnumHelper.ByteToEnum<InstallmentIntervalEnum>(this.InstallmentInterval); }
             set { this.InstallmentInterval = EnumHelper.EnumToByte<InstallmentIntervalEnum>(value); }
         }
 
@@ -1916,7 +1916,7 @@ namespace GaldaRex.Model
         /// </summary>
         public TariffUnitEnum TariffUnit_t
         {
-            get { return EnumHelper.ByteToEnum<TariffUnitEnum>((int)this.TariffUnit); }
+            get { return EnumHelper.ByteToEnum<TariffUnitEnum>(this.TariffUnit); }
             set { this.TariffUnit = EnumHelper.EnumToByte<TariffUnitEnum>(value); }
         }
 

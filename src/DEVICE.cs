@@ -330,7 +330,7 @@ namespace GaldaRex.Model
         public PosFunctionConfig.DeviceTypeEnum DeviceType_t
         {
             get { return GaldaRex.Gpl.EnumHelper.ByteToEnum<PosFunctionConfig.DeviceTypeEnum>(this.DeviceType); }
-            set { this.DeviceType = (int)GaldaRex.Gpl.EnumHelper.EnumToByte<PosFunctionConfig.DeviceTypeEnum>(value); }
+            set { this.DeviceType = GaldaRex.Gpl.EnumHelper.EnumToByte<PosFunctionConfig.DeviceTypeEnum>(value); }
         }
 
         /// <summary>

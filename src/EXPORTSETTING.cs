@@ -549,6 +549,6 @@ namespace GaldaRex.Model
         /// <summary>
         /// The resource key is "Yes" or "No", chosen by AutoIncrement.
         /// </summary>
-        public string AutoIncrementText { get { return GaldaRexResource.Resource(AutoIncrement ? "Yes" : "No", false, (CultureInfo)null); } }
+        public string AutoIncrementText { get { return GaldaRexResource.Resource(AutoIncrement ? "Yes" : "No", false, null); } }
     }
 }

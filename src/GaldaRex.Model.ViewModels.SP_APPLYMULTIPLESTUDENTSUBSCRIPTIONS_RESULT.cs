@@ -204,7 +204,7 @@ namespace GaldaRex.Model
       }
       set
       {
-        WeekDay = (int)(gpl.EnumHelper.EnumToByte(value));
+        WeekDay = gpl.EnumHelper.EnumToByte(value);
       }
     }
     /// <summary>

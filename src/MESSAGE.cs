@@ -1043,7 +1043,7 @@ namespace GaldaRex.Model
             }
             set
             {
-                MergeStatus =  (byte) Gpl.EnumHelper.EnumToByte<MergeStatusEnum>((MergeStatusEnum)value);
+                MergeStatus =  Gpl.EnumHelper.EnumToByte<MergeStatusEnum>(value);
             }
         }
         /// <summary>
@@ -1059,7 +1059,7 @@ namespace GaldaRex.Model
             }
             set
             {
-                Process_id =  (byte) Gpl.EnumHelper.EnumToByte<PROCESS.ProcessEnum>((PROCESS.ProcessEnum)value);
+                Process_id =  Gpl.EnumHelper.EnumToByte<PROCESS.ProcessEnum>(value);
             }
         }
         /// <summary>
@@ -1075,7 +1075,7 @@ namespace GaldaRex.Model
             }
             set
             {
-                MessageType_id =  (byte) Gpl.EnumHelper.EnumToByte<MESSAGETYPE.MessageTypeEnum>((MESSAGETYPE.MessageTypeEnum)value);
+                MessageType_id =  Gpl.EnumHelper.EnumToByte<MESSAGETYPE.MessageTypeEnum>(value);
             }
         }
         #endregion

@@ -531,7 +531,7 @@ namespace GaldaRex.Model
         [NotMapped]
         public string Process_id_translated
         {
-            get { return GaldaRexResource.Resource(EnumHelper.ByteToEnum<PROCESS.ProcessEnum>(Process_id), false, (CultureInfo)null); }
+            get { return GaldaRexResource.Resource(EnumHelper.ByteToEnum<PROCESS.ProcessEnum>(Process_id), false, null); }
         }
 
         [NotMapped]
@@ -539,7 +539,7 @@ namespace GaldaRex.Model
         {
             get
             {
-                return EnumHelper.ByteToEnum<FILE.FileTypeEnum>((int)FileType);
+                return EnumHelper.ByteToEnum<FILE.FileTypeEnum>(FileType);
             }
             set
             {

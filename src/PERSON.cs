@@ -2202,7 +2202,7 @@ namespace GaldaRex.Model
             {
                 // Null for a null or empty list. Otherwise returns the earliest SubscriptionStart,
                 // including its time of day.
-                return (StudentSubscriptions == null || StudentSubscriptions.Count == 0) ? (DateTime?)null : StudentSubscriptions.Min(s => s.SubscriptionStart);
+                return (StudentSubscriptions == null || StudentSubscriptions.Count == 0) ? null : StudentSubscriptions.Min(s => s.SubscriptionStart);
             }
         }
 

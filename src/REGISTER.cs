@@ -68,8 +68,8 @@ namespace GaldaRex.Model
         [NotMapped]
         public InstallmentIntervalEnum InstallmentInterval_t
         {
-            get { return (InstallmentIntervalEnum)EnumHelper.ByteToEnum<InstallmentIntervalEnum>(InstallmentInterval); }
-            set { InstallmentInterval = (byte)EnumHelper.EnumToByte(value); }
+            get { return EnumHelper.ByteToEnum<InstallmentIntervalEnum>(InstallmentInterval); }
+            set { InstallmentInterval = EnumHelper.EnumToByte(value); }
         }
 
         /// <summary>
@@ -79,8 +79,8 @@ namespace GaldaRex.Model
         [NotMapped]
         public FrontdeskQuestionEnum FrontdeskQuestionOption_t
         {
-            get { return (FrontdeskQuestionEnum)EnumHelper.ByteToEnum<FrontdeskQuestionEnum>(FrontdeskQuestionOption); }
-            set { FrontdeskQuestionOption = (byte)EnumHelper.EnumToByte(value); }
+            get { return EnumHelper.ByteToEnum<FrontdeskQuestionEnum>(FrontdeskQuestionOption); }
+            set { FrontdeskQuestionOption = EnumHelper.EnumToByte(value); }
         }
 
         public enum RegisterTypeEnum

@@ -123,7 +123,7 @@ namespace GaldaRex.Model
         {
             // Both null and DEFAULT_DATE read as null. The setter writes DEFAULT_DATE for null, so
             // the stored value never goes back to null through this property.
-            get { return FirstRegistrationDate == GaldaRexEntities.DEFAULT_DATE ? (DateTime?)null : FirstRegistrationDate; }
+            get { return FirstRegistrationDate == GaldaRexEntities.DEFAULT_DATE ? null : FirstRegistrationDate; }
             set
             {
                 if (value == null)
@@ -142,7 +142,7 @@ namespace GaldaRex.Model
         public DateTime? StartDateCurrentLessonGroup_t
         {
             // Same sentinel handling as FirstRegistrationDate_t.
-            get { return StartDateCurrentLessonGroup == GaldaRexEntities.DEFAULT_DATE ? (DateTime?)null : StartDateCurrentLessonGroup; }
+            get { return StartDateCurrentLessonGroup == GaldaRexEntities.DEFAULT_DATE ? null : StartDateCurrentLessonGroup; }
             set
             {
                 if (value == null)

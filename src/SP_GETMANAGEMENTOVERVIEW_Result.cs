@@ -52,7 +52,7 @@ namespace GaldaRex.Model
         public DateTime? StartDate_t
         {
             // StartDate is nullable. Both null and DEFAULT_DATE read as null.
-            get { return StartDate == GaldaRexEntities.DEFAULT_DATE ? (DateTime?)null : StartDate; }
+            get { return StartDate == GaldaRexEntities.DEFAULT_DATE ? null : StartDate; }
             set
             {
                 // A null value is stored as DEFAULT_DATE, not as null.

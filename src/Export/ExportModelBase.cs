@@ -58,7 +58,7 @@ namespace GaldaRex.Model.Export
 
                 var targetDataType = ExportFieldDataTypeEnumHelper.GetExportFieldDataType( action.ReturnType );
                 // A missing SuggestedLength attribute yields a length of 0.
-                var suggestedLength = action.GetCustomAttribute<SuggestedLength>( true ) as SuggestedLength;
+                var suggestedLength = action.GetCustomAttribute<SuggestedLength>( true );
 
                 yield return new ExportModelField(
                     action.Name,
@@ -89,7 +89,7 @@ namespace GaldaRex.Model.Export
                     continue;
 
                 var resourceKey = keys.Single();
-                var suggestedLength = action.GetCustomAttribute<SuggestedLength>( true ) as SuggestedLength;
+                var suggestedLength = action.GetCustomAttribute<SuggestedLength>( true );
 
                 var targetDataType = ExportFieldDataTypeEnumHelper.GetExportFieldDataType( action.PropertyType );
 

@@ -13,7 +13,7 @@ namespace GaldaRex.Model.Extensions
         /// </summary>
         public static CountryCodeEnum GetCountryCodeEnum(int Country_id)
         {
-            return (CountryCodeEnum)Enum.ToObject(typeof(CountryCodeEnum), (((int)Country_id)));
+            return (CountryCodeEnum)Enum.ToObject(typeof(CountryCodeEnum), Country_id);
         }
 
         /// <summary>

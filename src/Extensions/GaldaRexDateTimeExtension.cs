@@ -11,7 +11,7 @@ namespace GaldaRex.Model.Extensions
 			// Monday..Sunday map to 1..7, e.g. Sunday 0 -> 7.
 			byte weekDayNumber = (byte)dateTime.DayOfWeek;
 			if (weekDayNumber == 0) { weekDayNumber = 7; }// Geen DayOfWeekEnum.None
-			return EnumHelper.ByteToEnum<WeekDayEnum>((int)weekDayNumber);
+			return EnumHelper.ByteToEnum<WeekDayEnum>(weekDayNumber);
 		}
 	}
 }

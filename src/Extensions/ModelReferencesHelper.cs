@@ -71,7 +71,7 @@ namespace GaldaRex.Model.Extensions
                                     objPropertyValue,
                                     null) as IEnumerable<IW10Entity>;
 
-                                IW10Entity collectionItem = collection.Where(p => Object.Equals(entity, (IW10Entity)p)).FirstOrDefault();
+                                IW10Entity collectionItem = collection.Where(p => Object.Equals(entity, p)).FirstOrDefault();
                                 if (collectionItem != null)
                                 {
                                     // The whole collection on the child is nulled, not just the

@@ -18,7 +18,7 @@ namespace GaldaRex.Model.Extensions
                 {
                     if (!Quantity.HasValue) return decimal.Zero;
 
-                    return (Value * (decimal)Quantity.Value);
+                    return (Value * Quantity.Value);
                 }
             }
             public decimal Value { get; set; }

@@ -246,7 +246,7 @@ namespace GaldaRex.Model.Export.Helpers
 
             ExportFieldDataTypeEnum dataType = @this.EXPORTSETTING.AutoIncrement ? ExportFieldDataTypeEnum.Int : ExportFieldDataTypeEnum.String;
 
-            var freeField = new ExportModelField((string)null, @this.EXPORTSETTING.Description, dataType, @this.EXPORTSETTING.Length)
+            var freeField = new ExportModelField(null, @this.EXPORTSETTING.Description, dataType, @this.EXPORTSETTING.Length)
             {
                 Setting = @this
             };
