@@ -57,8 +57,7 @@ namespace GaldaRex.Model
 				if (NewEndDate == null) return String.Empty;
 				// The end date is exclusive and is shown as the previous day, the same as
 				// AccessEndDate_t in the credit overview.
-				var ss = DateTimeHelper.GetDateString( this.NewEndDate.Value.AddDays( -1 ) );
-                return ss;
+				return DateTimeHelper.GetDateString( this.NewEndDate.Value.AddDays( -1 ) );
             }
         }
 

@@ -107,8 +107,7 @@ namespace GaldaRex.Model.Export
                 jsonDictionary.Add( property.Key, value?.ToString( ) );
             }
 
-            var json = JsonConvert.SerializeObject( jsonDictionary, Formatting.Indented );
-            return json;
+            return JsonConvert.SerializeObject( jsonDictionary, Formatting.Indented );
         }
         #endregion
 
