@@ -169,9 +169,8 @@ namespace GaldaRex.Model.Extensions
 
 			const int BARCODE_HEIGHT = 16;
 			List<ReceiptLine> lines = new List<ReceiptLine>();
-			// The name is only printed when first name, prefixes and surname are all non-null. A
-			// person with null prefixes gets no name line.
-			if ((PERSON != null) && (PERSON.FirstName != null) && (PERSON.Prefixes != null) && (PERSON.Surname != null))
+			// The name is printed when first name and surname are non-null; prefixes may be null.
+			if ((PERSON != null) && (PERSON.FirstName != null) && (PERSON.Surname != null))
 				lines.AddRange(ReceiptHelper.FitToWidth(width, GaldaRexResource.Resource("Student"), PERSON.FullNameDeleted, BARCODE_HEIGHT).Select(l => new TextLine { Content = l }));
 			var emptyLine = new TextLine { Content = ReceiptHelper.GetEmptyLine(width) };
 			lines.Add(emptyLine);

@@ -116,6 +116,7 @@ namespace GaldaRex.Model.Extensions
                 case Person_IdentificationDossierMutationTypeEnum.AutoDuplicate:
                     retval.Append("AutoDuplicate");
                     break;
+                case Person_IdentificationDossierMutationTypeEnum.PersonIdentificationNew:
                 case Person_IdentificationDossierMutationTypeEnum.New:
                     retval.Append(string.Format(GaldaRexResource.Resource("History_PersonIdentificationNew"), record.New_IdentificationNumber.Trim()));
                     break;
@@ -165,8 +166,8 @@ namespace GaldaRex.Model.Extensions
                 case Person_IdentificationDossierMutationTypeEnum.EmployeeFunctionalityChanged:
                     retval.Append(string.Format(GaldaRexResource.Resource("History_EmployeeFunctionalityChanged"),
                             record.New_IdentificationNumber.Trim(),
-                            GaldaRexResource.Resource((EmployeeFunctionalityEnum)(byte)record.OldEmployeeFunctionality.Value),
-                            GaldaRexResource.Resource((EmployeeFunctionalityEnum)(byte)record.NewEmployeeFunctionality.Value),
+                            GaldaRexResource.Resource((EmployeeFunctionalityEnum)(byte)(record.OldEmployeeFunctionality ?? 0)),
+                            GaldaRexResource.Resource((EmployeeFunctionalityEnum)(byte)(record.NewEmployeeFunctionality ?? 0)),
                             record.Remark));
                     break;
                 case Person_IdentificationDossierMutationTypeEnum.ReturnPending:
@@ -252,11 +253,10 @@ namespace GaldaRex.Model.Extensions
                 : record.InternalNumber;
 
             retval.Append(record.TimeStamp.GetDateTimeString() + ": ");
-            retval.Append(string.Format(GaldaRexResource.Resource("History_VisitorRecord"),
+            retval.Append(string.Format(GaldaRexResource.Resource("History_EmployeeVisitorRecord"),
                     record.PosDescription,
                     number.Trim(),
-                    record.RegisterDescription,
-                    record.DisplayMessageShown.Replace("\\n", "")) + "\n");
+                    record.DisplayMessageShown.Replace("\\n", " ")) + "\n");
 
             return retval.ToString();
         }

@@ -339,9 +339,9 @@ namespace GaldaRex.Model.Extensions
             {
                 lines.Add(string.Format("{0}: {1}", GaldaRexResource.Resource("ReceiptCaptionArticle").PadRight(padding), a.RegisterDescription));
                 lines.Add(string.Format("{0}: {1}", GaldaRexResource.Resource("ReceiptCaptionStudentGroup").PadRight(padding), a.StudentGroupDescription));
-                // ExternalNumber and the person's address must be set for every sold access, or
-                // formatting fails.
-                lines.Add(string.Format("{0}: {1}", GaldaRexResource.Resource("ReceiptCaptionIdentificationNumber").PadRight(padding), a.ExternalNumber.TrimStart()));
+                // A missing ExternalNumber prints empty; the person's address must be set for every
+                // sold access, or formatting fails.
+                lines.Add(string.Format("{0}: {1}", GaldaRexResource.Resource("ReceiptCaptionIdentificationNumber").PadRight(padding), (a.ExternalNumber ?? string.Empty).TrimStart()));
                 lines.Add(string.Format("{0}: {1} {2} {3}", GaldaRexResource.Resource("ReceiptCaptionValid").PadRight(padding), DateTimeHelper.GetDateString(a.AccessStartDate), GaldaRexResource.Resource("To"),
                     DateTimeHelper.GetDateString(a.LastValidDate)));
                 lines.Add(string.Format("{0}: {1}", GaldaRexResource.Resource("ReceiptCaptionCustomer").PadRight(padding), a.PERSON.FullNameDeleted));

@@ -71,13 +71,13 @@ namespace GaldaRex.Model.Extensions
                 receipt.Add(ReceiptHelper.GetSeparator(_receiptWidth, '_'));
 
                 decimal total = default(decimal);
-                // PaymentMethods must not be null here, and each Value must be set, because .Value
-                // throws on null.
+                // PaymentMethods must not be null here; a null Value counts as zero, as in
+                // ShiftSummary.GetPaymentMethodValue.
                 if (_summary.PaymentMethods.Any())
                 {
                     foreach (SP_GETPAYMENTMETHODSUSEDINSHIFT_Result paymentMethod in _summary.PaymentMethods)
                     {
-                        total += AddMoneyLine(ref receipt, GaldaRexResource.Resource(paymentMethod.PaymentMethod_id), paymentMethod.Value.Value);
+                        total += AddMoneyLine(ref receipt, GaldaRexResource.Resource(paymentMethod.PaymentMethod_id), paymentMethod.Value.GetValueOrDefault());
                     }
                 }
                 else

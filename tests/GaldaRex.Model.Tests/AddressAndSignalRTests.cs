@@ -68,6 +68,11 @@ namespace GaldaRex.Model.Tests
             var unconnected = new W10SignalRClient();
             unconnected.Start(new Settings { Url = "http://127.0.0.1:" + FreePort() + "/" });
             Assert.False(unconnected.IsConnected);
+            // Settings without a Url: Start makes no connection, and Stop has nothing to stop.
+            var noUrl = new W10SignalRClient();
+            noUrl.Start(new Settings());
+            noUrl.Stop();
+            new W10SignalRClient().Stop();
         }
     }
 }

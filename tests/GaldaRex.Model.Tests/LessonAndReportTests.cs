@@ -432,7 +432,11 @@ namespace GaldaRex.Model.Tests
                     + "01-03-2024 10:00: History_Activate (Jan Vries)\n", history.GetCompleteRegisterHistoryAsString());
                 Assert.Equal("ab", history.RegisterHistory[0].Remark);
                 Assert.Equal("05-03-2024 09:15: History_EmployeeVisitorRecord\n04-03-2024 09:15: History_VisitorRecord\n", history.GetCompleteAccessHistoryAsString());
-                Assert.Equal("04-03-2024 09:15: History_VisitorRecord\n", history.GetEmployeeAccessHistoryString(history.VisitorHistory[0]));
+                Assert.Equal("04-03-2024 09:15: History_EmployeeVisitorRecord\n", history.GetEmployeeAccessHistoryString(history.VisitorHistory[0]));
+                Assert.Equal("06-03-2024 10:00: History_EmployeeFunctionalityChanged (Jan Vries)\n",
+                    history.GetRegisterHistoryString(dossier(6, Person_IdentificationDossierMutationTypeEnum.EmployeeFunctionalityChanged)));
+                Assert.Equal("07-03-2024 10:00: History_PersonIdentificationNew (Jan Vries)\n",
+                    history.GetRegisterHistoryString(dossier(7, Person_IdentificationDossierMutationTypeEnum.PersonIdentificationNew)));
                 Assert.Equal("", new PersonAccessHistory().GetCompleteRegisterHistoryAsString() + new PersonAccessHistory().GetCompleteAccessHistoryAsString());
 
                 var till = history.RegisterHistory[1];

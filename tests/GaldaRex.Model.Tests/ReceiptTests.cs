@@ -147,6 +147,10 @@ namespace GaldaRex.Model.Tests
             AssertLine(lines, "Enum_PaymentMethodEnum_Cash", "EUR        20.00");
             AssertLine(lines, "Enum_PaymentMethodEnum_Emv", "EUR         8.00");
             AssertLine(lines, "Tot ziens");
+
+            // A sold pass without an external number prints with an empty number.
+            order.SoldAccess.Add(new Order.Access { RegisterDescription = "Zwemles", AccessStartDate = new DateTime(2024, 2, 1), PERSON = Customer("en-GB") });
+            AssertLine(new OrderReceipt(Xml(order), 48).ReceiptAsLines, "ReceiptCaptionCustomer", "Anna Bakker");
         }
 
         private static string DebitXml() => Xml(new Debit
@@ -297,7 +301,10 @@ namespace GaldaRex.Model.Tests
             Assert.Equal("000123456", barcode.code);
             Assert.Equal(Barcode.BarcodeType.code39, barcode.type);
             serializer.Footer = null;
-            Assert.Equal(lines.Count - 1, new BarcodeReceipt(serializer, 40).ReceiptAsLines.Count);
+            serializer.PERSON.Prefixes = null;
+            var withoutFooter = new BarcodeReceipt(serializer, 40).ReceiptAsLines;
+            Assert.Equal(lines.Count - 1, withoutFooter.Count);
+            AssertLine(withoutFooter.OfType<TextLine>().Select(l => l.Content), "Student", "Anna Bakker");
         }
 
         private static SHIFT Shift(PERSON cashier) => new SHIFT
@@ -349,6 +356,7 @@ namespace GaldaRex.Model.Tests
                     new SP_GETPAYMENTMETHODSUSEDINSHIFT_Result { PaymentMethod_id = PaymentMethodEnum.Emv, Value = 80m },
                     new SP_GETPAYMENTMETHODSUSEDINSHIFT_Result { PaymentMethod_id = PaymentMethodEnum.Payin, Value = 20m },
                     new SP_GETPAYMENTMETHODSUSEDINSHIFT_Result { PaymentMethod_id = PaymentMethodEnum.Payout, Value = -30m },
+                    new SP_GETPAYMENTMETHODSUSEDINSHIFT_Result { PaymentMethod_id = PaymentMethodEnum.Voucher },
                 },
             };
 
@@ -358,6 +366,7 @@ namespace GaldaRex.Model.Tests
             AssertLine(lines, "ShiftNumber", "12");
             Assert.Contains("Enum_PaymentMethodEnum_Cash".PadRight(30) + "    250,00", lines);
             Assert.Contains("Enum_PaymentMethodEnum_Emv".PadRight(30) + "     80,00", lines);
+            Assert.Contains("Enum_PaymentMethodEnum_Voucher".PadRight(30) + "      0,00", lines);
             Assert.Contains("TOTAL".PadRight(30) + "    320,00", lines);
             Assert.Contains("StartingMoney".PadRight(34) + "100,00", lines);
             Assert.Contains("Subtotal".PadRight(34) + "340,00", lines);

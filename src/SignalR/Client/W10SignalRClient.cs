@@ -37,9 +37,9 @@ namespace GaldaRex.Model.SignalR.Client
         {
             try
             {
-                // Throws if Start was never called, since the connection is then null; that error
-                // is logged and rethrown.
-                _hubConnection.Stop();
+                // Does nothing if Start made no connection; an error while stopping is logged and
+                // rethrown.
+                _hubConnection?.Stop();
             }
             catch (System.Exception ex)
             {
