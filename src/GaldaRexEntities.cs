@@ -141,10 +141,9 @@ public partial class GaldaRexEntities : DbContext
 
     public virtual ObjectResult<SP_FINDORCREATEPERSON_IDENTIFICATION_Result> SP_FINDORCREATEPERSON_IDENTIFICATION_t(int? applicationUser_id, string number, IdentificationTypeEnum? type, int? person_id, Boolean? personRequired, CreateNewIdentificationEnum? mustCreateNew, IdentificationFunctionalityEnum? employeeFunctionality)
     {
-        // The type, mustCreateNew and employeeFunctionality arguments must be non-null; calling
-        // .Value on a null nullable throws InvalidOperationException before the procedure is
-        // called.
-        return this.SP_FINDORCREATEPERSON_IDENTIFICATION(applicationUser_id, number, (int)type.Value, person_id, personRequired, (byte)mustCreateNew.Value, (byte)employeeFunctionality.Value);
+        // The enum arguments are passed as nullable numbers, so a null argument reaches the
+        // procedure as null, like the other nullable arguments.
+        return this.SP_FINDORCREATEPERSON_IDENTIFICATION(applicationUser_id, number, (int?)type, person_id, personRequired, (byte?)mustCreateNew, (byte?)employeeFunctionality);
     }
 
     public GaldaRexEntities()

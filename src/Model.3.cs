@@ -743,7 +743,6 @@ namespace GaldaRex.Model
     {
         /// <summary>
         /// Enum.Parse throws when PaymentMethodDescription is null or not an enum name.
-        /// Description_t reaches this only when there is no ledger account description.
         /// </summary>
         public PaymentMethodEnum PaymentMethod_t { get { return (PaymentMethodEnum)Enum.Parse(typeof(PaymentMethodEnum), this.PaymentMethodDescription); } }
 
@@ -753,10 +752,10 @@ namespace GaldaRex.Model
             {
                 // A row with a ledger account description is labelled by account number and
                 // description; otherwise by register description and payment method, e.g.
-                // "{PosDescription} - {payment method text}".
+                // "{PosDescription} - {payment method text}", with Undefined for an unknown method.
                 if (!string.IsNullOrEmpty(this.LedgerAccountDescription))
                     return LEDGERACCOUNT.GetDescription(this.LedgerAccountNumber, this.LedgerAccountDescription);
-                return string.Format("{0} - {1}", this.PosDescription, GaldaRex.Model.Resources.GaldaRexResource.Resource(this.PaymentMethod_t));
+                return string.Format("{0} - {1}", this.PosDescription, this.PaymentMethodDescription_t);
             }
         }
 

@@ -51,9 +51,9 @@ namespace GaldaRex.Model
 	    {
 	        // Net amount is credit minus debit, with a missing side counted as 0.
 	        decimal amount = (Credit ?? 0) - (Debit ?? 0);
-	        // Every column except 9 is sent as an absolute value. Column 9 keeps its sign, and a
-	        // null column counts as "not 9" and is made absolute.
-	        if (ColumnNumber != 9)
+	        // Every column except the bank deposit (99) is sent as an absolute value. The bank
+	        // deposit keeps its sign, and a null column counts as "not 99" and is made absolute.
+	        if (ColumnNumber != BANK_DEPOSIT)
 	        {
 	            amount = Math.Abs(amount); //ABSOLUUT
 	        }

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
 using System.Data;
 using System.Data.Common;
+using System.Data.Entity.Core.Objects;
 using System.Data.Entity.Infrastructure;
 using System.Drawing;
 using System.Drawing.Imaging;
@@ -179,6 +180,27 @@ namespace GaldaRex.Model.Tests
                 Assert.Equal(60, objectContext.CommandTimeout);
                 context.OverrideCommandTimeout();
                 Assert.Equal(120, objectContext.CommandTimeout);
+            }
+        }
+
+        private class FindOrCreateContext : GaldaRexEntities
+        {
+            public object[] Arguments;
+
+            public override ObjectResult<SP_FINDORCREATEPERSON_IDENTIFICATION_Result> SP_FINDORCREATEPERSON_IDENTIFICATION(int? applicationUser_id, string number, int? type, int? person_id, bool? personRequired, byte? mustCreateNew, byte? identificationFunctionality)
+            {
+                Arguments = new object[] { type, mustCreateNew, identificationFunctionality };
+                return null;
+            }
+        }
+
+        [Fact]
+        public void FindOrCreateWrapperPassesItsEnumArgumentsAsNumbersOrNull()
+        {
+            using (var context = new FindOrCreateContext())
+            {
+                context.SP_FINDORCREATEPERSON_IDENTIFICATION_t(1, "123", null, null, null, CreateNewIdentificationEnum.IfNotExists, null);
+                Assert.Equal(new object[] { null, (byte)3, null }, context.Arguments);
             }
         }
     }

@@ -148,7 +148,7 @@ namespace GaldaRex.Model.Tests
             Assert.All(sources, s => Assert.Empty(s.Actions));
 
             var sales = sources[0].Fields;
-            Assert.Equal(18, sales.Count);                               // VatGroupId is [HideFromUi]
+            Assert.Equal(19, sales.Count);                               // VatGroupId is [HideFromUi]
             Assert.DoesNotContain(sales, f => f.Field == F.Undefined);
             var quantity = sales.Single(f => f.Field == F.Quantity);
             Assert.Equal(("8", ExportFieldDataTypeEnum.Int, 6), (quantity.Key, quantity.DataType, quantity.SuggestedLength));
@@ -214,10 +214,10 @@ namespace GaldaRex.Model.Tests
             var sale = SalesDataExportModel.Initialize(new EXPORTDATASALES
             {
                 RegisterDescription = "Bar", RegisterLedgerAccount2Number = "8020", AccommodationLedgerAccountNumber = "8900",
-                VatGroup_id = 2, VatGroupCode = "L", Quantity = 3, Tariff = -4.5m, PriceEx = 3.72m
+                VatGroup_id = 2, VatGroupCode = "L", Quantity = 3, Tariff = -4.5m, PriceEx = 3.72m, VatPercentage = 21m
             });
-            Assert.Equal(("Bar", "8020", "8900", 2, "L", 3, -4.5m, 3.72m),
-                (sale.RegisterDescription, sale.RegisterLedgerAccount2, sale.AccommodationLedgerAccountNumber, sale.VatGroupId, sale.VatCode, sale.Quantity, sale.Tariff, sale.PriceEx));
+            Assert.Equal(("Bar", "8020", "8900", 2, "L", 3, -4.5m, 3.72m, 21m),
+                (sale.RegisterDescription, sale.RegisterLedgerAccount2, sale.AccommodationLedgerAccountNumber, sale.VatGroupId, sale.VatCode, sale.Quantity, sale.Tariff, sale.PriceEx, sale.VatPercentage));
             Assert.Equal((S.SalesData, ExportRowTypeEnum.SalesRow), (sale.Source, sale.RowType));
 
             var payment = PaymentDataExportModel.Initialize(Payment("1000", "Kas", 9.5m, 1));
@@ -236,12 +236,16 @@ namespace GaldaRex.Model.Tests
             Assert.Equal("'00042'", new ExportString<int>(42, 5).SetPadding(P.Zero).SetJustification(J.Right).SetQuote(ExportQuoteEnum.Single).ToString());
             Assert.Equal("CR01234.57", new ExportString<decimal>(-1234.567m, 10).SetType(ExportFieldDataTypeEnum.Decimal)
                 .SetDecimal(ExportDecimalSymbolEnum.Period, 5, 2).SetPositive(true, "DB").SetNegative(true, "CR").ToString());
+            // Decimals are formatted before they are cut to the column.
+            Assert.Equal("-1234567", new ExportString<decimal>(-12345.67m, 8).SetType(ExportFieldDataTypeEnum.Decimal)
+                .SetDecimal(ExportDecimalSymbolEnum.None, 5, 2).ToString());
             // Signs off: no positive sign, "-" for negatives.
             Assert.Equal("-1.50", new ExportString<decimal>(-1.5m, 10).SetType(ExportFieldDataTypeEnum.Decimal)
                 .SetDecimal(ExportDecimalSymbolEnum.Period, 1, 2).SetPositive(false, "+").SetNegative(false, "CR").ToString());
             // Empty: nothing between delimiters, full padding in a fixed-width line, quoted either way when quoted.
             Assert.Equal("", new ExportString<string>(null, 4).SetDelimiter(true).SetPadding(P.X).ToString());
             Assert.Equal("XXXX", new ExportString<string>("", 4).SetPadding(P.X).ToString());
+            Assert.Equal("", new ExportString<string>("", 4).SetPadding(P.Undefined).ToString());
             Assert.Equal("\"\"", new ExportString<string>("", 4).SetDelimiter(true).SetPadding(P.None).SetQuote(ExportQuoteEnum.Double).ToString());
         }
 
@@ -294,7 +298,7 @@ namespace GaldaRex.Model.Tests
             InCulture("", () => json = new SalesDataExportModel().ExtractToJson(Sale("Bar", "8000", 1, 2, 12.5m)));
 
             var o = JObject.Parse(json);
-            Assert.Equal(19, o.Count);
+            Assert.Equal(20, o.Count);
             Assert.Equal(("Bar", "8000", "1", "2", "12.5", ""), ((string)o["RegisterDescription"], (string)o["LedgerAccount1"],
                 (string)o["VatGroupId"], (string)o["Quantity"], (string)o["Tariff"], (string)o["ConceptOrderLineRemark"]));
             Assert.Equal(JTokenType.Null, o["VatCode"].Type);                   // VatGroupCode is not filled from the database
@@ -317,15 +321,15 @@ namespace GaldaRex.Model.Tests
             Assert.Equal(new[] { "", "\r", "\n", "\r\n" }, new[] { ExportLineEndingSymbolEnum.None, ExportLineEndingSymbolEnum.CarriageReturn,
                 ExportLineEndingSymbolEnum.LineFeed, ExportLineEndingSymbolEnum.CarriageReturnLineFeed }.Select(x => x.GetTextValue()));
             Assert.Equal((false, true), (ExportLineEndingSymbolEnum.None.HasLineEndingSymbol(), ExportLineEndingSymbolEnum.LineFeed.HasLineEndingSymbol()));
-            Assert.Equal(new char?[] { ' ', 'X', '-', null, '0' }, new[] { P.Space, P.X, P.Dash, P.None, P.Zero }.Select(x => x.GetCharValue()));
+            Assert.Equal(new char?[] { null, ' ', 'X', '-', null, '0' }, new[] { P.Undefined, P.Space, P.X, P.Dash, P.None, P.Zero }.Select(x => x.GetCharValue()));
             Assert.Equal((false, true), (P.None.HasPaddingSymbol(), P.Zero.HasPaddingSymbol()));
             Assert.Equal(("csv", "txt", false, true), (ExportFileTypeEnum.Csv.GetTextValue(), ExportFileTypeEnum.Txt.GetTextValue(),
                 ExportFileTypeEnum.Undefined.HasFileType(), ExportFileTypeEnum.Csv.HasFileType()));
             Assert.Equal(new[] { "+-", "DBCR", "-", "RG", "IU", "FC" }, new[] { ExportSignSymbolsEnum.Plus_Minus, ExportSignSymbolsEnum.DB_CR,
                 ExportSignSymbolsEnum.None_Minus, ExportSignSymbolsEnum.R_G, ExportSignSymbolsEnum.I_U, ExportSignSymbolsEnum.F_C }
                 .Select(x => x.GetPositiveSign() + x.GetNegativeSign()));
-            Assert.Equal(new[] { ExportFieldDataTypeEnum.String, ExportFieldDataTypeEnum.Int, ExportFieldDataTypeEnum.Decimal },
-                new[] { typeof(string), typeof(int), typeof(decimal) }.Select(x => x.GetExportFieldDataType()).ToArray());
+            Assert.Equal(new[] { ExportFieldDataTypeEnum.String, ExportFieldDataTypeEnum.Int, ExportFieldDataTypeEnum.Decimal, ExportFieldDataTypeEnum.Decimal },
+                new[] { typeof(string), typeof(int), typeof(decimal), typeof(float) }.Select(x => x.GetExportFieldDataType()).ToArray());
             Assert.Equal("decimal", ExportFieldDataTypeEnum.Decimal.GetTextValue());
 
             // Labels: the Dutch text where the resources hold one, else the key.

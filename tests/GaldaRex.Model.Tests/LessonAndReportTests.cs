@@ -257,7 +257,8 @@ namespace GaldaRex.Model.Tests
                 Func<int, decimal?, decimal?, string> cash = (column, credit, debit) => new SP_GETCASHBOOKSTATEMENT_Result
                     { Date = new DateTime(2024, 3, 6), ColumnNumber = column, Credit = credit, Debit = debit, Remark = "r" }.GetSendFileString(period, "123", "|");
                 Assert.Equal("K01|123|2024|3|06-03-2024|3||0|25.50|r", cash(3, null, 25.50m));
-                Assert.Equal("K01|123|2024|3|06-03-2024|9||0|-25.50|r", cash(9, 0m, 25.50m));
+                Assert.Equal("K01|123|2024|3|06-03-2024|9||0|25.50|r", cash(9, 0m, 25.50m));
+                Assert.Equal("K01|123|2024|3|06-03-2024|99||0|-25.50|r", cash(99, 0m, 25.50m));
 
                 var month = new SP_GETMONTHLYSTATEMENT_Result { BusinessNumber = "456", LedgerAccount1Number = "8000", DepartmentNumber = "D01", Quantity = 4, Visits = 7, Tariff = 2.50m, RegisterNumber = 10 };
                 Assert.Equal("MND|456|2024|3|8000|D01|4|7|10.00|10|", month.GetSendFileString(period, "|"));
@@ -357,10 +358,11 @@ namespace GaldaRex.Model.Tests
                     new SP_GETJOURNALENTRYOVERVIEWINFO_Result { EntryType = 5, Description = "{0} 12" },
                     new SP_GETJOURNALENTRYOVERVIEWINFO_Result { EntryType = 1, Description = "Kas" },
                 }.Select(j => j.Description_t).Concat(new[] { new SP_GETJOURNALENTRYOVERVIEWINFO_Result().VatPercentage_t }));
-                Assert.Equal(new[] { "1000 - Kas", "Kassa 1 - Enum_PaymentMethodEnum_DebitCard", "Enum_PaymentMethodEnum_Undefined" }, new[]
+                Assert.Equal(new[] { "1000 - Kas", "Kassa 1 - Enum_PaymentMethodEnum_DebitCard", "Kassa 1 - Enum_PaymentMethodEnum_Undefined", "Enum_PaymentMethodEnum_Undefined" }, new[]
                 {
                     new SP_GETPAYMENTMETHODOVERVIEWINFO_Result { LedgerAccountNumber = "1000", LedgerAccountDescription = "Kas" }.Description_t,
                     new SP_GETPAYMENTMETHODOVERVIEWINFO_Result { PosDescription = "Kassa 1", PaymentMethodDescription = "DebitCard" }.Description_t,
+                    new SP_GETPAYMENTMETHODOVERVIEWINFO_Result { PosDescription = "Kassa 1", PaymentMethodDescription = "EMV" }.Description_t,
                     new SP_GETPAYMENTMETHODOVERVIEWINFO_Result { PaymentMethodDescription = "Coins" }.PaymentMethodDescription_t,
                 });
 

@@ -118,12 +118,6 @@ namespace GaldaRex.Model.Export.Helpers
 			}
 
 			result = _value.ToString();
-			// Truncation happens before decimal formatting, so formatted decimals can end up
-			// longer than Length.
-			if (result.Length >= Length)
-			{
-				result = result.Substring(0, Length);
-			}
 
 			if (_type == ExportFieldDataTypeEnum.Decimal)
 			{
@@ -136,9 +130,15 @@ namespace GaldaRex.Model.Export.Helpers
 					NegativeSign = _negative ?? "-"
 				};
 
-				// Uses current-culture parsing, so the truncated text must be a valid decimal in
-				// that culture.
+				// Uses current-culture parsing, so the text must be a valid decimal in that
+				// culture.
 				result = decimal.Parse(result).Format(format);
+			}
+
+			// Truncation happens after decimal formatting, so the formatted text is cut to Length.
+			if (result.Length >= Length)
+			{
+				result = result.Substring(0, Length);
 			}
 
 			var gpl = _padding.GetTextValue();

@@ -32,6 +32,7 @@ namespace GaldaRex.Model.Export.Implementations
             AddProperty( x => x.VatGroup_id, x => x.VatGroupId, ExportFieldEnum.Undefined );
             AddProperty( x => x.VatValue, x => x.VatValue, ExportFieldEnum.VatValue );
             AddProperty( x => x.VatPrice, x => x.VatPrice, ExportFieldEnum.VatPrice );
+            AddProperty( x => x.VatPercentage, x => x.VatPercentage, ExportFieldEnum.VatGroupPercentage );
             AddProperty( x => x.TariffEx, x => x.TariffEx, ExportFieldEnum.TariffEx );
             AddProperty( x => x.Price, x => x.Price, ExportFieldEnum.Price );
             AddProperty( x => x.PriceEx, x => x.PriceEx, ExportFieldEnum.PriceEx );
@@ -113,8 +114,7 @@ namespace GaldaRex.Model.Export.Implementations
         public decimal VatPrice { get; set; }
 
         /// <summary>
-        /// No mapping adds this property in the constructor, so it stays zero unless something else
-        /// sets it, and no template field refers to it.
+        /// Filled from the entity's VatPercentage, as the VatGroupPercentage field.
         /// </summary>
         [ResourceKey("VatPercentage")]
         public decimal VatPercentage { get; set; }

@@ -18,19 +18,19 @@ namespace GaldaRex.Model.Export.Enum.Backend
 	public static class ExportPaddingCharacterEnumHelper
 	{
 		/// <summary>
-		/// Undefined pads with a space like Space; only None returns null, meaning no padding.
+		/// Undefined and None return null, meaning no padding.
 		/// </summary>
 		public static char? GetCharValue(this ExportPaddingCharacterEnum @this)
 		{
 			switch (@this)
 			{
-				case ExportPaddingCharacterEnum.Undefined:
 				case ExportPaddingCharacterEnum.Space:
 					return ' ';
 				case ExportPaddingCharacterEnum.X:
 					return 'X';
 				case ExportPaddingCharacterEnum.Dash:
 					return '-';
+				case ExportPaddingCharacterEnum.Undefined:
 				case ExportPaddingCharacterEnum.None:
 					return null;
 				case ExportPaddingCharacterEnum.Zero:
@@ -41,7 +41,7 @@ namespace GaldaRex.Model.Export.Enum.Backend
 		}
 
 		/// <summary>
-		/// Returns the padding character as text, or empty when None.
+		/// Returns the padding character as text, or empty when Undefined or None.
 		/// </summary>
 		public static string GetTextValue(this ExportPaddingCharacterEnum @this)
 		{
@@ -50,8 +50,8 @@ namespace GaldaRex.Model.Export.Enum.Backend
 		}
 
 		/// <summary>
-		/// Undefined returns false here although GetCharValue gives it a space, so ExportString
-		/// will not pad it.
+		/// Undefined and None return false, as GetCharValue gives them no character, so ExportString
+		/// will not pad them.
 		/// </summary>
 		public static bool HasPaddingSymbol(this ExportPaddingCharacterEnum @this)
 		{

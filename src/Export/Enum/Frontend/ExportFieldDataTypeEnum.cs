@@ -37,8 +37,8 @@ namespace GaldaRex.Model.Export.Enum.Frontend
         }
 
         /// <summary>
-        /// Lookup from CLR type to export data type. Float counts as Int here and bool as Int, so
-        /// only decimal and double get decimal formatting.
+        /// Lookup from CLR type to export data type. Bool counts as Int here, so only decimal,
+        /// double and float get decimal formatting.
         /// </summary>
         public static Dictionary<Type, ExportFieldDataTypeEnum> TypeDictionary = new Dictionary<Type, ExportFieldDataTypeEnum>
         {
@@ -47,12 +47,12 @@ namespace GaldaRex.Model.Export.Enum.Frontend
 
             {typeof(decimal), ExportFieldDataTypeEnum.Decimal},
             {typeof(double), ExportFieldDataTypeEnum.Decimal},
+            {typeof(float), ExportFieldDataTypeEnum.Decimal},
 
             {typeof(byte), ExportFieldDataTypeEnum.Int},
             {typeof(sbyte), ExportFieldDataTypeEnum.Int},
             {typeof(int), ExportFieldDataTypeEnum.Int},
             {typeof(uint), ExportFieldDataTypeEnum.Int},
-            {typeof(float), ExportFieldDataTypeEnum.Int},
             {typeof(long), ExportFieldDataTypeEnum.Int},
             {typeof(ulong), ExportFieldDataTypeEnum.Int},
             {typeof(short), ExportFieldDataTypeEnum.Int},
