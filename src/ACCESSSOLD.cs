@@ -580,9 +580,9 @@ namespace GaldaRex.Model
         [NotMapped]
         public AccessSoldStatusEnum Status_t
         {
-            // Reads ComputedStatus, not Status, and throws InvalidOperationException while
-            // ComputedStatus is null. The setter likewise leaves Status untouched.
-            get => (AccessSoldStatusEnum)ComputedStatus.Value;
+            // Reads ComputedStatus, not Status; a null ComputedStatus reads as Undefined. The
+            // setter likewise leaves Status untouched.
+            get => ComputedStatus.HasValue ? (AccessSoldStatusEnum)ComputedStatus.Value : AccessSoldStatusEnum.Undefined;
             set => ComputedStatus = (byte)value;
         }
 

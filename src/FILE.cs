@@ -1712,12 +1712,12 @@ namespace GaldaRex.Model
         {
             get
             {
-                // The extension fallback uses a prefix test, so for "application/octet-stream" any
-                // extension starting with "doc" counts: "doc", "docx" and "docm" all match. An
-                // exact match is required for the Word mime type.
+                // The extension is consulted only for "application/octet-stream", and must be
+                // exactly "docx", as IsPdf compares "pdf". An exact match is required for the Word
+                // mime type.
                 return MimeType == "application/vnd.openxmlformats-officedocument.wordprocessingml.document"
                         || 
-                       ((MimeType == "application/octet-stream") && (Extenstion_t.StartsWith("doc")));
+                       ((MimeType == "application/octet-stream") && (Extenstion_t == "docx"));
             }
         }
 

@@ -253,8 +253,9 @@ namespace GaldaRex.Model
     {
       get
       {
-        // DescriptionExternal and Description must not be null, or Trim throws.
-        if (!string.IsNullOrEmpty(DescriptionExternal.Trim())) return DescriptionExternal.Trim();
+        // A null or blank DescriptionExternal falls back to Description, which must then be
+        // non-null.
+        if (!string.IsNullOrWhiteSpace(DescriptionExternal)) return DescriptionExternal.Trim();
         return Description.Trim();
       }
     }

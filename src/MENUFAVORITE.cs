@@ -333,9 +333,8 @@ namespace GaldaRex.Model
       {
           get
           {
-              // Throws NullReferenceException when no controller is attached, and Url_t throws as
-              // well, since it reads this property.
-              return APPLICATIONCONTROLLER.ControllerName;
+              // Null when no controller is attached, so Url_t then gives an empty string.
+              return APPLICATIONCONTROLLER?.ControllerName;
           }
       }
       [NotMapped]

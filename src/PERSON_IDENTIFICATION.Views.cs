@@ -49,9 +49,8 @@ namespace GaldaRex.Model
         public EmployeeFunctionalityEnum EmployeeFunctionality_t
         {
             get { return (EmployeeFunctionalityEnum)EmployeeFunctionality; }
-            // Assigning None is ignored and the previous value stays, so this property cannot
-            // reset the role to None.
-            set { if (value != EmployeeFunctionalityEnum.None) EmployeeFunctionality = (byte)value; }
+            // Every value is stored, None included, so the role can be reset to None.
+            set { EmployeeFunctionality = (byte)value; }
         }
 
         // RecordCreated

@@ -590,9 +590,8 @@ namespace GaldaRex.Model
         {
             get
             {
-                // Unlike DateStart_t, the value is returned as stored. After a null is written,
-                // this reads back as DEFAULT_DATE, not null.
-                return StartTime;
+                // As DateStart_t, DEFAULT_DATE reads as null, so a null written reads back as null.
+                return StartTime == GaldaRexEntities.DEFAULT_DATE ? null : StartTime;
             }
             set
             {
@@ -612,7 +611,7 @@ namespace GaldaRex.Model
         {
             get
             {
-                return EndTime;
+                return EndTime == GaldaRexEntities.DEFAULT_DATE ? null : EndTime;
             }
             set
             {

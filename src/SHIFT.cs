@@ -66,9 +66,8 @@ namespace GaldaRex.Model
         {
             get
             {
-                // The parsed object is cached and the cache is not cleared when
-                // CountedMoneyDetails is set later, so later reads keep returning the first parsed
-                // object. A null result leaves the cache empty, and the text is parsed again on
+                // The parsed object is cached until CountedMoneyDetails is set again, which clears
+                // the cache. A null result leaves the cache empty, and the text is parsed again on
                 // the next read.
                 if (this.__countedMoneyDetails == null)
                 {
@@ -260,11 +259,13 @@ namespace GaldaRex.Model
         	}
 		    set
 		    {
-		        // Same null handling as Description. CountedMoney_t parses this text.
+		        // Same null handling as Description. CountedMoney_t parses this text, so its cached
+		        // object is cleared.
 		        if (value != null)
                	    _countedMoneyDetails = value;
 	            else
 	                _countedMoneyDetails = string.Empty;
+		        __countedMoneyDetails = null;
 			    if (!this.ModelFillCompleted)
 			        CountedMoneyDetails_filled = true;
              }

@@ -82,11 +82,10 @@ namespace GaldaRex.Model
         {
             get
             {
-                // Deserializes on every read and returns a new array each time. The XML must
-                // contain an AccessSolds list, because ToArray on a null list throws
-                // ArgumentNullException.
+                // Deserializes on every read and returns a new array each time. Null XML, or XML
+                // without an AccessSolds list, gives an empty array.
                 SP_FINDORCREATEPERSON_IDENTIFICATION_Result.AccessSoldSerializer objAccessSoldSerializer = SerializationHelper.Deserialize<SP_FINDORCREATEPERSON_IDENTIFICATION_Result.AccessSoldSerializer>(this.AccessSoldXml);
-                return objAccessSoldSerializer.AccessSolds.ToArray();
+                return objAccessSoldSerializer?.AccessSolds?.ToArray() ?? new SP_FINDORCREATEPERSON_IDENTIFICATION_Result.AccessSoldSerializer.AccessSold[0];
             }
         }
 

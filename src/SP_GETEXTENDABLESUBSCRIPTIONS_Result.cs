@@ -71,9 +71,9 @@ namespace GaldaRex.Model
         {
             get
             {
-                // The end date is formatted as stored, without the one-day shift used by
-                // NewEndDate_t in the extension result.
-                return DateTimeHelper.GetDateString(this.SoldAccessEndDate);
+                // The end date is exclusive and is shown as the previous day, as NewEndDate_t in
+                // the extension result.
+                return DateTimeHelper.GetDateString(this.SoldAccessEndDate?.AddDays(-1));
             }
         }
 

@@ -206,14 +206,18 @@ namespace GaldaRex.Model
         /// <returns></returns>
         public decimal GetRemainingDiscount(SP_GETRECEIPTDETAILS_Result discountedLine)
         {
+            // No calculated tariff available, as in RemainingTariff_t
+            if (!CalculatedTariff.HasValue)
+            {
+                return 0;
+            }
+
             // Access items have multiple discount lines
             if (discountedLine.AccessSoldItems.Any())
             {
                 return discountedLine.AccessSoldItems.Sum(i => (i.RemainingAccessFactor * CalculatedTariff.Value));
             }
 
-            // This throws when this line has no CalculatedTariff, whereas RemainingTariff_t
-            // returns 0 in that case.
             return CalculatedTariff.Value;
         }
 

@@ -63,10 +63,10 @@ namespace GaldaRex.Model
         public DateTime? LastValidDate_t
         {
             // AccessEndDate is exclusive, so the last valid day is the day before it. An end on
-            // day 11 shows day 10. The setter adds the day back and ignores null, leaving the end
-            // date unchanged.
+            // day 11 shows day 10. The setter adds the day back; null stores DEFAULT_DATE, as
+            // ACCESSSOLD.LastValidDate_t.
             get { return AccessEndDate == GaldaRexEntities.DEFAULT_DATE ? (DateTime?)null : AccessEndDate.AddDays(-1); }
-            set { if(value != null) AccessEndDate = value.Value.AddDays(1); }
+            set { AccessEndDate = (value != null) ? value.Value.AddDays(1) : GaldaRexEntities.DEFAULT_DATE; }
         }
 
         [NotMapped]

@@ -23,8 +23,8 @@ namespace GaldaRex.Model
         private int _person_id;
         
         /// <summary>
-        /// Maps the DEFAULT_DATE sentinel to null for display. Setting null is ignored, so it
-        /// leaves the stored date as it was. It is not a DataMember and is not serialized.
+        /// Maps the DEFAULT_DATE sentinel to null for display; setting null stores DEFAULT_DATE.
+        /// It is not a DataMember and is not serialized.
         /// </summary>
         [DataType(DataType.Date)]
         public Nullable<System.DateTime> PreferredStartDate_t
@@ -37,8 +37,7 @@ namespace GaldaRex.Model
             }
             set
             {
-                if (value.HasValue)
-                    PreferredStartDate = value.Value;
+                PreferredStartDate = value ?? GaldaRexEntities.DEFAULT_DATE;
             }
         }
         /// <summary>

@@ -102,6 +102,17 @@ namespace GaldaRex.Model.Tests
             access.MaxNumberOfVisitsForPeriod_t = 4;
             access.MaxNumberOfVisitsForPeriod_t = null;
             Assert.Equal(0, access.MaxNumberOfVisitsForPeriod);
+
+            // Null and None are stored too: they clear an earlier value.
+            var card = new PERSON_IDENTIFICATION { EmployeeFunctionality_t = EmployeeFunctionalityEnum.NormalAccess };
+            card.EmployeeFunctionality_t = EmployeeFunctionalityEnum.None;
+            Assert.Equal(EmployeeFunctionalityEnum.None, card.EmployeeFunctionality_t);
+            var student = new STUDENT { PreferredStartDate_t = new DateTime(2024, 9, 1) };
+            student.PreferredStartDate_t = null;
+            Assert.Null(student.PreferredStartDate_t);
+            var schedule = new SCHEDULE { TimeStart_t = new DateTime(1900, 1, 1, 9, 0, 0) };
+            schedule.TimeStart_t = schedule.TimeEnd_t = null;
+            Assert.Equal(new DateTime?[] { null, null }, new[] { schedule.TimeStart_t, schedule.TimeEnd_t });
         }
 
         [Fact]
@@ -381,6 +392,7 @@ namespace GaldaRex.Model.Tests
             Assert.Equal("64x48", person.ImageFile.GetImageSizeString());
 
             Assert.True(new FILE { MimeType = "application/octet-stream", Name = "a.pdf" }.IsPdf);
+            Assert.False(new FILE { MimeType = "application/octet-stream", Name = "a.doc" }.IsDocx);
             Assert.True(new FILE { Type = 2 }.CanConvertToPDF);
         }
 
@@ -424,6 +436,7 @@ namespace GaldaRex.Model.Tests
             Assert.Equal("no description", new MENU().Description_t);
             Assert.Equal("", new MENU().Url_t);
             Assert.Equal("Person", new MENUFAVORITE { APPLICATIONCONTROLLER = controller }.Url_t);
+            Assert.Equal("", new MENUFAVORITE().Url_t);
         }
 
         [Fact]

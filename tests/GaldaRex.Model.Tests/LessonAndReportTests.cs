@@ -89,6 +89,8 @@ namespace GaldaRex.Model.Tests
             Assert.Equal(STUDENTGROUP.StudentGroupTypeEnum.WaitList, move.FromStudentGroupListType_t);
             Assert.Equal(STUDENTGROUP.StudentGroupTypeEnum.LessonGroup, move.ToStudentGroupListType_t);
             Assert.Equal("Swim A", move.DescriptionExternal_t);
+            move.DescriptionExternal = null;
+            Assert.Equal("Swim A", move.DescriptionExternal_t);
             Assert.Equal(WeekDayEnum.Tuesday, move.WeekDay_t);
         }
 
@@ -165,7 +167,7 @@ namespace GaldaRex.Model.Tests
                 };
                 Assert.Equal("SubscriptionValidation_AccessWithHigherEndDateFound" + "SubscriptionValidation_InstallmentsPostponed"
                     + "SubscriptionValidation_DirectDebitPaymentNotAvailable", stopped.ValidationMessage_t);
-                Assert.Equal(new[] { "Stopped", "Anna Berg (1001)", "PersonDeleted (1000)", "01-01-2024", "01-04-2024" },
+                Assert.Equal(new[] { "Stopped", "Anna Berg (1001)", "PersonDeleted (1000)", "01-01-2024", "31-03-2024" },
                     new[] { stopped.RemarkExtended_t, stopped.StudentFullName, stopped.CustomerFullName, stopped.AccessStartDate_t, stopped.AccessEndDate_t });
                 var extendable = new SP_GETEXTENDABLESUBSCRIPTIONS_Result { CanBeExtended = true, DirectDebitAvailable = false };
                 Assert.Equal(new[] { "", "Extended", "" }, new[] { extendable.ValidationMessage_t, extendable.RemarkExtended_t, extendable.StudentFullName });

@@ -99,6 +99,8 @@ namespace GaldaRex.Model.Tests
                 Assert.Equal(new[] { 2 }, json.InactiveAccessSold.Select(a => a.AccessSold_id));
                 Assert.Equal("Swim 10x, 01/01/2024 to 03/31/2024", json.ActiveAccessSold.Single().Details);
                 Assert.Equal("(ENUM_ACCESSSOLDSTATUSENUM_RETURNED) Sauna, 01/01/2024 to 01/01/9000", row.AccessSold_t[2].GetDetails());
+                Assert.Empty(new SP_FINDORCREATEPERSON_IDENTIFICATION_Result().AccessSold_t);
+                Assert.Empty(new SP_FINDORCREATEPERSON_IDENTIFICATION_Result { AccessSoldXml = "<AccessSoldSerializer />" }.AccessSold_t);
 
                 // A card found without a person, on a disabled card, with no deposit.
                 var anonymous = new JsonPersonIdentification(new SP_FINDORCREATEPERSON_IDENTIFICATION_Result
@@ -175,6 +177,8 @@ namespace GaldaRex.Model.Tests
                 sold.LastValidDate_t = GaldaRexEntities.DEFAULT_DATE;
                 Assert.Equal(GaldaRexEntities.DEFAULT_DATE, sold.AccessEndDate);
                 Assert.Equal("(ENUM_ACCESSSOLDSTATUSENUM_CONSUMED) Swim 10x, 01/01/2024 to 01/01/9000", sold.Details);
+                sold.ComputedStatus = null;                                   // not yet computed
+                Assert.Equal("(ENUM_ACCESSSOLDSTATUSENUM_UNDEFINED) Swim 10x, 01/01/2024 to 01/01/9000", sold.Details);
                 Assert.Equal("", new ACCESSSOLD { ComputedStatus = 1 }.Details);
 
                 var items = new AccessesSold("<AccessSoldSerializer><Items><AccessSold><AccessSold_id>1</AccessSold_id><SoldCredits>10</SoldCredits><UsedCredits>3</UsedCredits>"
@@ -185,7 +189,8 @@ namespace GaldaRex.Model.Tests
                 var personPass = new SP_PERSON_ACCESSSOLD_Result { SoldCredits = 0, AccessEndDate = Apr1, Person_Identification_Enabled = true, AccessSoldStatus = 2 };
                 Assert.Equal((new DateTime(2024, 3, 31), AccessTypeEnum.Subscription, "Active", AccessSoldStatusEnum.Expired),
                              (personPass.LastValidDate_t.Value, personPass.AccessType_t, personPass.Status_t, personPass.AccessSoldStatus_t));
-                personPass.AccessEndDate = GaldaRexEntities.DEFAULT_DATE;
+                personPass.LastValidDate_t = null;
+                Assert.Equal(GaldaRexEntities.DEFAULT_DATE, personPass.AccessEndDate);
                 Assert.Null(personPass.LastValidDate_t);
             });
         }
@@ -323,6 +328,7 @@ namespace GaldaRex.Model.Tests
                 var discount = new SP_GETRECEIPTDETAILS_Result { RegisterType = "Discount", CalculatedTariff = -4m, DiscountType = "SingleLine" };
                 Assert.Equal(-3m, discount.GetRemainingDiscount(access));
                 Assert.Equal(-4m, discount.GetRemainingDiscount(new SP_GETRECEIPTDETAILS_Result()));
+                Assert.Equal(0m, new SP_GETRECEIPTDETAILS_Result { RegisterType = "Discount" }.GetRemainingDiscount(access));
                 Assert.Equal(DiscountTypeEnum.SingleLine, discount.DiscountType_t);
 
                 var package = new SP_GETRECEIPTDETAILS_Result { RegisterType = "Package", PackageTariff = 30m, CalculatedTariff = 0m };
@@ -414,6 +420,8 @@ namespace GaldaRex.Model.Tests
                 shift.SHIFTMONEY.Add(new SHIFTMONEY { Value = -15m });
                 Assert.Equal(65m, shift.TotalShiftMoney_t);
                 Assert.Equal(319.30m, shift.CountedMoney_t.TotalValueCounted_t);
+                shift.CountedMoneyDetails = Gpl.SerializationHelper.Serialize(new CountedMoney { FiftyEuros = 5 });   // a recount
+                Assert.Equal(250m, shift.CountedMoney_t.TotalValueCounted_t);
                 Assert.Equal("12: 03/01/2024 09:00:00 ShiftOpenEndDate, Enum_ShiftStatusEnum_Undefined, \"Morning\"", shift.Description_t);
 
                 var summary = new ShiftSummary
